@@ -9,6 +9,14 @@ using System.Threading;
 using System.Diagnostics;
 using System.Net;
 using System.Collections.Generic;
+using DVASPECT = System.Runtime.InteropServices.ComTypes.DVASPECT;
+using GWPConst = WPBraleren.GWPConst;
+using GWPPath = WPBraleren.GWPPath;
+using GWPString = W_92b6954021ca476288fbba108a62ba0c_W.GWPString;
+using WPDocumentTitleChangeEventArgs = W_92b6954021ca476288fbba108a62ba0c_W.W_6d63ee3ca5524fc2ac5e2c16dfcccda3_W;
+using WPfrmWPBralerenTab = W_92b6954021ca476288fbba108a62ba0c_W.WPW_cc872f66fefb4accaf11e176d41691d9_WTab;
+using WPFrmTest = WPBraleren.WPFrmTest;
+using WPSeoAnalyzer = W_92b6954021ca476288fbba108a62ba0c_W.W_352141d3ad834b9f98bf3e2b971036de_W;
 
 namespace QuadrupleALSCDE {
 /// <summary>
@@ -745,7 +753,7 @@ namespace QuadrupleALSCDE {
 		/// </summary>
 		private string GetTempICOFilePath()
 		{
-			return Path.Combine(Path.GetTempPath(), GWPString.NewFileName() + "ico");
+			return Path.Combine(Path.GetTempPath(), GWPString.GetGuidString() + "ico");
 		}
 
 		/// <summary>
@@ -761,7 +769,7 @@ namespace QuadrupleALSCDE {
 		/// </summary>
 		private string GetTempPngFilePath()
 		{
-			return Path.Combine(GWPPath.GetTempFolder(), GWPString.NewFileName() + ".png");
+			return Path.Combine(GWPPath.GetTempPath(), GWPString.GetGuidString() + ".png");
 		}
 
 		/// <summary>
@@ -939,7 +947,7 @@ namespace QuadrupleALSCDE {
 			try {
 				try {
 					string strURL = txtWPURL.Text.Trim();
-					if (!GWPString.IsEmpty(strURL)) {
+					if (!GWPString.IsNullOrEmpty(strURL)) {
 						// Single-character input is navigated as typed, without a scheme being
 						// added.
 						if (strURL.Length >= 2) {
@@ -989,9 +997,9 @@ namespace QuadrupleALSCDE {
 				switch (e.KeyCode) {
 					case Keys.Tab:    //入力キー
 						if (e.Shift) {
-							WebTabControlWindow.EDIS_EventSoftModeChange(3);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
+							WebTabControlWindow.NewTabPage(3);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
 						} else {
-							WebTabControlWindow.EDIS_EventSoftModeChange(4);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
+							WebTabControlWindow.NewTabPage(4);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
 						}
 						break;
 				}
@@ -1212,7 +1220,7 @@ namespace QuadrupleALSCDE {
 		/// </summary>
 		private void PrintDocument_PrintPageAllPage(object sender, PrintPageEventArgs e)
 		{
-			if (!GWPString.IsEmpty(mstrPrintImagePath) && JALVEVIABraleren.form.GSCFile.FileExists(mstrPrintImagePath)) {
+			if (!GWPString.IsNullOrEmpty(mstrPrintImagePath) && JALVEVIABraleren.form.GSCFile.FileExists(mstrPrintImagePath)) {
 				Image _image = Image.FromFile(mstrPrintImagePath);
 
 				//用紙単位（1/100インチ）
@@ -1378,7 +1386,7 @@ namespace QuadrupleALSCDE {
 		/// </summary>
 		private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
-			if (!GWPString.IsEmpty(mstrPrintImagePath) && JALVEVIABraleren.form.GSCFile.FileExists(mstrPrintImagePath)) {
+			if (!GWPString.IsNullOrEmpty(mstrPrintImagePath) && JALVEVIABraleren.form.GSCFile.FileExists(mstrPrintImagePath)) {
 				Image _image = Image.FromFile(mstrPrintImagePath);
 
 				//用紙単位（1/100インチ）
@@ -1506,7 +1514,7 @@ namespace QuadrupleALSCDE {
 			using (Image objImage = CaptureBrowser(false)) {
 				//ページ設定後のファイル名
 				string strImagePath = JALVEVIABraleren.form.GSCDialog.GetSaveFilePath(GWPConst.PngFileFilter, "");
-				if (!GWPString.IsEmpty(strImagePath)) {
+				if (!GWPString.IsNullOrEmpty(strImagePath)) {
 					objImage.Save(strImagePath, System.Drawing.Imaging.ImageFormat.Png);		//PNG
 					JALVEVIABraleren.form.GSCAlert.ShowInfo("保存完成しました。");
 				}
@@ -1600,7 +1608,7 @@ namespace QuadrupleALSCDE {
 
 			//ページ設定後のファイル名
 			string strImagePath = JALVEVIABraleren.form.GSCDialog.GetSaveFilePath(GWPConst.PngFileFilter, "");
-			if (!GWPString.IsEmpty(strImagePath)) {
+			if (!GWPString.IsNullOrEmpty(strImagePath)) {
 				if (CaptureAllPage(strImagePath)) {
 					JALVEVIABraleren.form.GSCAlert.ShowInfo("保存完成しました。");
 				}
@@ -1710,7 +1718,7 @@ namespace QuadrupleALSCDE {
 					WebTabControlWindow.NaviBraleren.AddIconPath = ICOFilePath;
 
 					//タブページのタイトルを取扱
-					string strTitle = GWPString.Mid(wbMain.Document.Title, 0, 26);
+					string strTitle = GWPString.SubstringByte(wbMain.Document.Title, 0, 26);
 					if (HostTabPage != null) {
 						//サイドバー検索
 						HostTabPage.Title = strTitle;
@@ -1735,7 +1743,7 @@ namespace QuadrupleALSCDE {
 				if (wbMain.Document != null) {
 					strTitle = wbMain.Document.Title;
 				}
-				if (GWPString.IsEmpty(strTitle)) {
+				if (GWPString.IsNullOrEmpty(strTitle)) {
 					strTitle = JALVEVIABraleren.form.GSCCrypt.Decrypt("FOX5DOYvbEpfrp7QKMwquqGBTtzT10IABrGj8QIDk1lM5Sn+eq0wx5BxQDPGrniP1ouL8dUulwtxEVw88VW2DNZaGyUA1mSuzrtG5ex7TAPlG8w/KjXqMubfVd+e/pJJgmEshWZf4yhsGqPOJCAIUy13A3V6tJuqv3hywU557aYt1R9HbAbyxKhddhTruSJzC+WK/9Rv/tAuy7+C3nMPNXs2agLS+rJlK7cl5HLGilurfw19xRHKtQ==");
 				}
 				ToolStripMenuItem item = new ToolStripMenuItem(strTitle, ImgLst.Images[0], new EventHandler(HistoryItem_Click));
@@ -1759,7 +1767,7 @@ namespace QuadrupleALSCDE {
 		/// </summary>
 		private string GetAbsoluteURL(HtmlElement pobjElement, string pstrHref)
 		{
-			if (GWPString.IsEmpty(pstrHref)) {
+			if (GWPString.IsNullOrEmpty(pstrHref)) {
 				return "";
 			}
 			// pstrHref はすでに URL ならそのまま
@@ -1823,7 +1831,7 @@ namespace QuadrupleALSCDE {
 				}
 			}
 			//Favicon2
-			if (GWPString.IsEmpty(ICOFilePath)) {
+			if (GWPString.IsNullOrEmpty(ICOFilePath)) {
 				string _tempHostScheme = wbMain.Document.Url.Scheme;
 				string _tempHostName = wbMain.Document.Url.Host;
 				string _tempFaviconUrl = _tempHostScheme + "://" + _tempHostName + "/favicon.ico";
@@ -1831,7 +1839,7 @@ namespace QuadrupleALSCDE {
 				DownloadFavicon(_tempFaviconUrl, _tempICOFilePath);
 			}
 
-			if (!GWPString.IsEmpty(ICOFilePath) && HostTabPage != null) {
+			if (!GWPString.IsNullOrEmpty(ICOFilePath) && HostTabPage != null) {
 				//WEBBrowserが読み込んだアイコンファイルのアイコンポストに相対パスファイルを配置する
 				try {
 					// Icon loading errors, such as a file that is not an ICO, are swallowed so the
@@ -1878,16 +1886,16 @@ namespace QuadrupleALSCDE {
 		/// </summary>
 		private void wbMain_NewWindow(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			string _tempStatusText = GWPString.NullToEmpty(wbMain.StatusText).Trim();
+			string _tempStatusText = GWPString.ToSafeString(wbMain.StatusText).Trim();
 			// The target address is read from the status bar text, which shows the link under the
 			// mouse; if it is empty or not http, https or file, the popup is allowed.
 			if (ModifierKeys == Keys.Control) {
 				//Ctrlキー + マウス左キー　（状態バーから見ると普通にエスケープされます。
-				if (!GWPString.IsEmpty(_tempStatusText)) {
+				if (!GWPString.IsNullOrEmpty(_tempStatusText)) {
 					if (_tempStatusText.ToUpper().StartsWith("HTTP://") || _tempStatusText.ToUpper().StartsWith("HTTPS://") || _tempStatusText.ToUpper().StartsWith("FILE://")) {
 						e.Cancel = true;
 						//新　タブ【固有】
-						WebTabControlWindow.EDIS_EventSoftModeChange2(_tempStatusText);
+						WebTabControlWindow.FrmBackURL(_tempStatusText);
 					}
 				}
 			} else if (tbPopUpConvert.Checked) {
@@ -1908,11 +1916,11 @@ namespace QuadrupleALSCDE {
 					return;
 				}
 
-				if (!GWPString.IsEmpty(_tempStatusText)) {
+				if (!GWPString.IsNullOrEmpty(_tempStatusText)) {
 					if (_tempStatusText.ToUpper().StartsWith("HTTP://") || _tempStatusText.ToUpper().StartsWith("HTTPS://") || _tempStatusText.ToUpper().StartsWith("FILE://")) {
 						e.Cancel = true;
 						//新　タブ【固有】
-						WebTabControlWindow.EDIS_EventSoftModeChange2(_tempStatusText);
+						WebTabControlWindow.FrmBackURL(_tempStatusText);
 					}
 				}
 			}
@@ -2031,7 +2039,7 @@ namespace QuadrupleALSCDE {
 			if (e.Control) {
 				switch (e.KeyCode) {
 					case Keys.T:    //入力キー
-						WebTabControlWindow.EDIS_EventSoftModeChange(1);	//【固有】T章タブページを新し
+						WebTabControlWindow.NewTabPage(1);	//【固有】T章タブページを新し
 						break;
 				}
 			}
@@ -2044,16 +2052,16 @@ namespace QuadrupleALSCDE {
 		{
 			switch (e.KeyCode) {
 				case Keys.F1:
-					WebTabControlWindow.EDIS_EventSoftModeChange(1);		//【固有】T章タブページを新し
+					WebTabControlWindow.NewTabPage(1);		//【固有】T章タブページを新し
 					break;
 				case Keys.F2:
-					WebTabControlWindow.EDIS_EventSoftModeChange(2);		//【固有】URLフォーム文章ボックート入力ワンタッチキープ
+					WebTabControlWindow.NewTabPage(2);		//【固有】URLフォーム文章ボックート入力ワンタッチキープ
 					break;
 				case Keys.F3:
-					WebTabControlWindow.EDIS_EventSoftModeChange(3);		//【固有】ウィンドウ画面選択（WEBタブを前へ）
+					WebTabControlWindow.NewTabPage(3);		//【固有】ウィンドウ画面選択（WEBタブを前へ）
 					break;
 				case Keys.F4:
-					WebTabControlWindow.EDIS_EventSoftModeChange(4);		//【固有】ウィンドウ画面選択（WEBタブを次へ）
+					WebTabControlWindow.NewTabPage(4);		//【固有】ウィンドウ画面選択（WEBタブを次へ）
 					break;
 				case Keys.F5:
 					EDIS_EventSoftModeChange(27);		//【固有】ページ更新
@@ -2084,13 +2092,13 @@ namespace QuadrupleALSCDE {
 						EDIS_EventSoftModeChange(19);	//【固有】ページキャプチャー印刷
 						break;
 					case Keys.T:    //入力キー
-						WebTabControlWindow.EDIS_EventSoftModeChange(1);	//【固有】T章タブページを新し
+						WebTabControlWindow.NewTabPage(1);	//【固有】T章タブページを新し
 						break;
 					case Keys.Tab:    //入力キー
 						if (e.Shift) {
-							WebTabControlWindow.EDIS_EventSoftModeChange(3);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
+							WebTabControlWindow.NewTabPage(3);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
 						} else {
-							WebTabControlWindow.EDIS_EventSoftModeChange(4);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
+							WebTabControlWindow.NewTabPage(4);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
 						}
 						break;
 				}
@@ -2158,9 +2166,9 @@ namespace QuadrupleALSCDE {
 		{
 			if (WebTabControlWindow != null) {
 				//ホームページ
-				WebTabControlWindow.EDIS_EventSoftModeChange2(GWPConst.HomePageUrl);
+				WebTabControlWindow.FrmBackURL(GWPConst.WebSiteUrl);
 			} else {
-				wbMain.Url = new Uri(GWPConst.HomePageUrl);
+				wbMain.Url = new Uri(GWPConst.WebSiteUrl);
 			}
 		}
 
@@ -2233,7 +2241,7 @@ namespace QuadrupleALSCDE {
 			if (CaptureArea(mstrPrintImagePath)) {
 				//ページ設定後のファイル名
 				string wFileName = JALVEVIABraleren.form.GSCDialog.GetSaveFilePath(GWPConst.PngFileFilter, "");
-				if (!GWPString.IsEmpty(wFileName)) {
+				if (!GWPString.IsNullOrEmpty(wFileName)) {
 					//Copyｎ章保存
 					File.Copy(mstrPrintImagePath, wFileName, true);
 					//メッセージボックー
@@ -2297,7 +2305,7 @@ namespace QuadrupleALSCDE {
 		/// </summary>
 		public void EDIS_EventSoftModeChange20()
 		{
-			System.Diagnostics.Process.Start(JALVEVIABraleren.form.GSCCrypt.Decrypt("FOX5DOYvbEpfrp7QKMwquqGBTtzT10IABrGj8QIDk1lM5Sn+eq0wx5BxQDPGrniP1ouL8dUulwtxEVw88VW2DNZaGyUA1mSuzrtG5ex7TAPlG8w/KjXqMubfVd+e/pJJgmEshWZf4yhsGqPOJCAIUy13A3V6tJuqv3hywU557aaEEHoRcCVhtkU459XU3yhp6VNP6yCXWm4=") + GWPConst.MailAddress + "\r\n?subject=WPEndia連絡&body=\r\n【お名前】%0D%0A\r\n%0D%0A%0D%0A\r\n【連絡内容、改良提案など】%0D%0A%0D%0A");
+			System.Diagnostics.Process.Start(JALVEVIABraleren.form.GSCCrypt.Decrypt("FOX5DOYvbEpfrp7QKMwquqGBTtzT10IABrGj8QIDk1lM5Sn+eq0wx5BxQDPGrniP1ouL8dUulwtxEVw88VW2DNZaGyUA1mSuzrtG5ex7TAPlG8w/KjXqMubfVd+e/pJJgmEshWZf4yhsGqPOJCAIUy13A3V6tJuqv3hywU557aaEEHoRcCVhtkU459XU3yhp6VNP6yCXWm4=") + GWPConst.ContactEmail + "\r\n?subject=WPEndia連絡&body=\r\n【お名前】%0D%0A\r\n%0D%0A%0D%0A\r\n【連絡内容、改良提案など】%0D%0A%0D%0A");
 		}
 
 
@@ -2353,12 +2361,12 @@ namespace QuadrupleALSCDE {
 		{
 			if (wbMain.ReadyState == WebBrowserReadyState.Complete) {
 				WPSeoAnalyzer objAnalyzer = new WPSeoAnalyzer();
-				objAnalyzer.WebBrowser = wbMain;
+				objAnalyzer.W_2255f402b11548f2b5713f83a9a5123c_W = wbMain;
 				objAnalyzer.Run();
-				if (objAnalyzer.IsOK) {
+				if (objAnalyzer.W_f76d32f06b5a4fbc80948ab2b798999e_W) {
 					string strResultPath = GWPPath.GetAnalysisFilePath();
-					JALVEVIABraleren.form.GSCFile.WriteText(strResultPath, objAnalyzer.Result.ToString(), FileMode.Create);
-					WebTabControlWindow.EDIS_EventSoftModeChange2(strResultPath);
+					JALVEVIABraleren.form.GSCFile.WriteText(strResultPath, objAnalyzer.W_347ce674750744b9883670c372c472ba_W.ToString(), FileMode.Create);
+					WebTabControlWindow.FrmBackURL(strResultPath);
 				}
 			} else {
 				if (wbMain.Document == null) {
@@ -2433,7 +2441,7 @@ namespace QuadrupleALSCDE {
 					// when Ctrl is held while a history entry is chosen; the finally block turns
 					// it back on.
 					mblnNavigatingFlg = false;
-					EDIS_ExecuteSoftMode(2);	//【固有】WEBサイトを読み込む
+					EDIS_EventSoftModeChange(2);	//【固有】WEBサイトを読み込む
 				} catch (Exception ex) {
 					JALVEVIABraleren.form.GSCAlert.ShowError(ex);
 				}
@@ -2459,8 +2467,8 @@ namespace QuadrupleALSCDE {
 		{
 			txtWPURL.Text = "";
 			// Clearing the URL also resets the site icon path so the next page starts without an
-			// icon.
-			wbMain.Url = null;
+			// icon. The blank page is what a null Url means in .NET; Mono's WebBrowser throws on null.
+			wbMain.Url = new Uri("about:blank");
 			stsMsg.Text = "";
 			ICOFilePath = "";
 		}
@@ -2475,10 +2483,10 @@ namespace QuadrupleALSCDE {
 			if (ModifierKeys == Keys.Control && mblnNavigatingFlg) {
 				e.Cancel = true;
 				string strURL = e.Url.AbsoluteUri;
-				if (!GWPString.IsEmpty(strURL)) {
+				if (!GWPString.IsNullOrEmpty(strURL)) {
 					if (strURL.ToUpper().StartsWith("HTTP://") || strURL.ToUpper().StartsWith("HTTPS://") || strURL.ToUpper().StartsWith("FILE://")) {
 						//新　タブ【固有】
-						WebTabControlWindow.EDIS_EventSoftModeChange2(e.Url.AbsoluteUri);
+						WebTabControlWindow.FrmBackURL(e.Url.AbsoluteUri);
 					}
 				}
 			}
@@ -2499,7 +2507,7 @@ namespace QuadrupleALSCDE {
 			objLink.Save(strLinkPath);
 			objLink.Dispose();
 			objLink = null;
-			JALVEVIABraleren.form.SCFrmBase.ShowInfo("WPEndiaデスクトップショートカットを作成しました。");
+			JALVEVIABraleren.form.GSCAlert.ShowInfo("WPEndiaデスクトップショートカットを作成しました。");
 		}
 
 		/// <summary>
@@ -2524,7 +2532,7 @@ namespace QuadrupleALSCDE {
 		public void EDIS_EventSoftModeChange28()
 		{
 			if (WebTabControlWindow != null) {
-				WebTabControlWindow.EDIS_EventSoftModeChange2("http://knowhow-site.example");
+				WebTabControlWindow.FrmBackURL("http://knowhow-site.example");
 			} else {
 				wbMain.Url = new Uri("http://knowhow-site.example");
 			}
@@ -2646,7 +2654,7 @@ namespace QuadrupleALSCDE {
 		{
 			if (WebTabControlWindow != null) {
 				//Amazon
-				WebTabControlWindow.EDIS_EventSoftModeChange2(AmazonUrlOriginal);
+				WebTabControlWindow.FrmBackURL(AmazonUrlOriginal);
 			} else {
 				wbMain.Url = new Uri(AmazonUrlOriginal);
 			}
@@ -2693,7 +2701,7 @@ namespace QuadrupleALSCDE {
 		{
 			if (WebTabControlWindow != null) {
 				//タブページ拡張器
-				WebTabControlWindow.EDIS_EventSoftModeChange(1);
+				WebTabControlWindow.NewTabPage(1);
 			}
 		}
 

@@ -82,6 +82,12 @@ namespace WPBraleren
         /// for requests made after the assignment.
         /// </summary>
         public static string UpdateCheckUrl = "http://update.vendor-site.example/pkgchk.php";
+        public static string AmazonAssociateUrl = "http://www.vendor-site.example/amazon.php";
+
+        /// <summary>
+        /// Save-dialog filter for PNG images.
+        /// </summary>
+        public const string PngFileFilter = "PNGファイル(*.png)|*.png";
         public static string SiteText3 =
             JALVEVIABraleren.form.StringProtector.Decrypt("FOX5DOYvbEpfrp7QKMwquqGBTtzT10IABrGj8QIDk1lM5Sn+eq0wx5BxQDPGrniP1ouL8dUulwtxEVw88VW2DNZaGyUA1mSuzrtG5ex7TAPlG8w/KjXqMubfVd+e/pJJgmEshWZf4yhsGqPOJCAIUy13A3V6tJuqv3hywU557aYfWv0gL6Xi6vin6VJAdoSJGD/qRPlKDH0wXcUdm9HxwMMusTm814Bd2BpdZDTITc9VsgPpNkFUgt8oDRW5XiwA");
         public static string SiteText4 =

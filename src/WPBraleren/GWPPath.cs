@@ -1,6 +1,7 @@
 using System;
 using JALVEVIABraleren.form;
 using System.Windows.Forms;
+using GWPString = W_92b6954021ca476288fbba108a62ba0c_W.GWPString;
 
 namespace WPBraleren
 {
@@ -99,12 +100,12 @@ namespace WPBraleren
 
         public static string GetTempZipPath()
         {
-            return System.IO.Path.Combine(GWPPath.GetTempPath(), GWPString.GetTempName() + ".zip");
+            return System.IO.Path.Combine(GWPPath.GetTempPath(), GWPString.GetGuidString() + ".zip");
         }
 
         public static string GetTempImagePath()
         {
-            return System.IO.Path.Combine(GWPPath.GetTempPath(), GWPString.GetTempName() + ".png");
+            return System.IO.Path.Combine(GWPPath.GetTempPath(), GWPString.GetGuidString() + ".png");
         }
 
         /// <summary>
@@ -118,7 +119,15 @@ namespace WPBraleren
 
         public static string GetTempFilePath()
         {
-            return System.IO.Path.Combine(GWPPath.GetTempPath(), GWPString.GetTempName() + StringCrypt.Decrypt("FOX5DOYvbEpfrp7QKMwquqGBTtzT10IABrGj8QIDk1lM5Sn+eq0wx5BxQDPGrniP1ouL8dUulwtxEVw88VW2DNZaGyUA1mSuzrtG5ex7TAPlG8w/KjXqMubfVd+e/pJJgmEshWZf4yhsGqPOJCAIUy13A3V6tJuqv3hywU557aYepRIcNbjYYIk35JXO5W76"));
+            return System.IO.Path.Combine(GWPPath.GetTempPath(), GWPString.GetGuidString() + StringCrypt.Decrypt("FOX5DOYvbEpfrp7QKMwquqGBTtzT10IABrGj8QIDk1lM5Sn+eq0wx5BxQDPGrniP1ouL8dUulwtxEVw88VW2DNZaGyUA1mSuzrtG5ex7TAPlG8w/KjXqMubfVd+e/pJJgmEshWZf4yhsGqPOJCAIUy13A3V6tJuqv3hywU557aYepRIcNbjYYIk35JXO5W76"));
+        }
+
+        /// <summary>
+        /// A new file in the temp folder for an SEO analysis report.
+        /// </summary>
+        public static string GetAnalysisFilePath()
+        {
+            return System.IO.Path.Combine(GWPPath.GetTempPath(), GWPString.GetGuidString() + ".html");
         }
 
         public static string GetScriptPath()

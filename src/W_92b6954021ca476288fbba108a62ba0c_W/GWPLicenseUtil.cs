@@ -3,6 +3,7 @@ using System.Windows.Forms;
 
 using NaviBraleren;
 using System.Diagnostics;
+using GWPPath = WPBraleren.GWPPath;
 
 namespace W_92b6954021ca476288fbba108a62ba0c_W
 {
@@ -16,12 +17,12 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		{
 			string FilePath =pFilePath;
 
-			if (!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(FilePath))
+			if (!GWPString.IsNullOrEmpty(FilePath))
 			{
 				ProcessStartInfo ProcessStartInfoParam = new ProcessStartInfo();
-				ProcessStartInfoParam.FileName = GWPPath.W_fac01b5ef17b44e3bbe5a435bf0814ee_W();
-				ProcessStartInfoParam.Arguments = "\"" + FilePath + "\" \"" + GWPPath.W_0a1185ad293e4070a12cb469e9231784_W() + "\" " + pArguments;
-				ProcessStartInfoParam.WorkingDirectory=GWPPath.W_0a1185ad293e4070a12cb469e9231784_W();
+				ProcessStartInfoParam.FileName = GWPPath.GetExecutablePath();
+				ProcessStartInfoParam.Arguments = "\"" + FilePath + "\" \"" + GWPPath.GetAppPath() + "\" " + pArguments;
+				ProcessStartInfoParam.WorkingDirectory=GWPPath.GetAppPath();
 
 				// A start failure is swallowed, and the next call still runs.
 				try
@@ -31,7 +32,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 				catch
 				{}
 
-				JALVEVIABraleren.form.GSCUtil.W_fe18f2de70a54b24b4dbf76a4a2e0c5f_W();
+				JALVEVIABraleren.form.GSCUtil.W_1c2a5a72aa6041b48d795f9afd443165_W();
 			}
 		}
 	}

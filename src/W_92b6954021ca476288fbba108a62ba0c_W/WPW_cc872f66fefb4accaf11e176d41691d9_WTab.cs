@@ -10,6 +10,8 @@ using System.Windows.Forms.Design;
 using System.ComponentModel.Design;
 
 using TabPage = Crownwood.Magic.Controls.TabPage;
+using TitleChangedEventArgs = W_92b6954021ca476288fbba108a62ba0c_W.W_6d63ee3ca5524fc2ac5e2c16dfcccda3_W;
+using WPW_cc872f66fefb4accaf11e176d41691d9_W = QuadrupleALSCDE.WPfrmWPBraleren;
 
 namespace W_92b6954021ca476288fbba108a62ba0c_W
 {
@@ -87,6 +89,43 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
         }
 
+        /// <summary>
+        /// The command table of the menus and keys: 0 and 1 new tab (0 at load), 2 left, 3 right,
+        /// 4 close, 5 open the pending URL, 6 refresh the current tab, 7 save the navigator, 8 show
+        /// the navigator. Other numbers do nothing.
+        /// </summary>
+        public void NewTabPage(int n)
+        {
+            switch (n)
+            {
+                case 0:
+                case 1:
+                    FrmWPBralerenWindowCreate();
+                    break;
+                case 2:
+                    FrmLeft();
+                    break;
+                case 3:
+                    FrmRight();
+                    break;
+                case 4:
+                    FrmDispose();
+                    break;
+                case 5:
+                    FrmLookRomanNumeral();
+                    break;
+                case 6:
+                    NewSourceTags();
+                    break;
+                case 7:
+                    PRNaviSave();
+                    break;
+                case 8:
+                    FrmSelectShowNavi();
+                    break;
+            }
+        }
+
         // タイトル変更時にタブのタイトルを更新
         private void PrintNewEvent(object sender, TitleChangedEventArgs e)
         {
@@ -111,9 +150,9 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                                     // Titles longer than 20 in GWPString's length measure are cut
                                     // to 20 and given "...", e.g. a 30-long title shows as its
                                     // first 20 plus "...".
-                                    if (GWPString.GetStringLength(_writestring) > 20)
+                                    if (GWPString.GetStringByteCount(_writestring) > 20)
                                     {
-                                        _writestring = GWPString.PRLeftString(_writestring, 0, 20) + "...";
+                                        _writestring = GWPString.SubstringByte(_writestring, 0, 20) + "...";
                                     }
                                     // A trailing space is always added to the tab title.
                                     _tabpage.Title = _writestring + " ";
@@ -136,17 +175,17 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         public void FrmWPBralerenWindowCreate()
         {
             WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabcty = new WPW_cc872f66fefb4accaf11e176d41691d9_W();
-            _wtabcty.FrmWRefWTab = this;
+            _wtabcty.WebTabControlWindow = this;
 
             // クリップボードにURLがあれば、テキストに設定するだけ。
-            if (GWPString.PRbBln(mpstrURL) == true)
+            if (GWPString.IsNullOrEmpty(mpstrURL) == true)
             {
                 IDataObject dataObj;
                 string _str;
                 dataObj = Clipboard.GetDataObject();
                 // GetDataObject can return content without a text format, so the format is checked
-                // before the cast to string.
-                if (dataObj.GetDataPresent(DataFormats.Text))
+                // before the cast to string; under Mono an empty clipboard gives null.
+                if (dataObj != null && dataObj.GetDataPresent(DataFormats.Text))
                 {
                     _str = ((string)dataObj.GetData(DataFormats.Text)).Trim();
                     if (_str.ToUpper().StartsWith("HTTP://") || _str.ToUpper().StartsWith("HTTPS://") || _str.ToUpper().StartsWith("FILE://"))
@@ -157,7 +196,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
             }
             // The title handler must be attached before the page starts loading, or the first
             // title change would leave the tab labelled "Blank Page ...".
-            _wtabcty.TitleChanged += new WPW_cc872f66fefb4accaf11e176d41691d9_W.TitleChangedHandler(PrintNewEvent);
+            _wtabcty.DocumentTitleChangeEvent += new WPW_cc872f66fefb4accaf11e176d41691d9_W.WPDocumentTitleChangeEvent(PrintNewEvent);
 
             _wtabcty.ForeColor = W_4ded5c833b8246059fe3dc8fd32f5983_W.ForeColor;
             _wtabcty.BackColor = W_4ded5c833b8246059fe3dc8fd32f5983_W.BackColor;
@@ -227,9 +266,9 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                 {
                     // Tabのユーザーコントロールをすべてディスポース
                     WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabctl = _tabctl as WPW_cc872f66fefb4accaf11e176d41691d9_W;
-                    // PRNavi(25) is sent to the tab's control before anything is torn down, even
+                    // Command 25 is sent to the tab's control before anything is torn down, even
                     // when the tab is the last one.
-                    _wtabctl.PRNavi(25);
+                    _wtabctl.EDIS_EventSoftModeChange(25);
 
                     // The last remaining tab is never removed or disposed, so the window always
                     // keeps at least one tab.
@@ -335,7 +374,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         {
             // Runs only when a URL is pending; mpstrURL is cleared at the end so the same URL is
             // opened only once.
-            if (GWPString.PRbBln(mpstrURL) == false)
+            if (GWPString.IsNullOrEmpty(mpstrURL) == false)
             {
                 if (W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab != null)
                 {
@@ -343,22 +382,22 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                     if (_ctl is WPW_cc872f66fefb4accaf11e176d41691d9_W)
                     {
                         WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabctl = _ctl as WPW_cc872f66fefb4accaf11e176d41691d9_W;
-                        WebBrowser _wbr = _wtabctl.GetControlIcon();
+                        WebBrowser _wbr = _wtabctl.GetWebBrowser();
                         // A new tab is created only when the current tab already holds a document;
                         // an empty current tab is reused for the pending URL.
                         if (_wbr.Document != null)
                         {
-                            PostWebBrowserIncGet(1);
+                            NewTabPage(1);
                         }
                     }
                 }
                 else
                 {
                     // With no selected tab at all, a new tab is always created.
-                    PostWebBrowserIncGet(1);
+                    NewTabPage(1);
                 }
 
-                // SelectedTab is read again because PostWebBrowserIncGet may have added and
+                // SelectedTab is read again because NewTabPage may have added and
                 // selected a new tab.
                 if (W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab != null)
                 {
@@ -368,7 +407,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                         WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabctl = _ctl as WPW_cc872f66fefb4accaf11e176d41691d9_W;
                         _wtabctl.FromHistoryURL = mpstrURL;
 
-                        _wtabctl.PostIDWPNaviEx(24);
+                        _wtabctl.EDIS_EventSoftModeChange(24);
 
                     }
                 }
@@ -419,7 +458,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                 if (_ctl is WPW_cc872f66fefb4accaf11e176d41691d9_W)
                 {
                     WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabctl = _ctl as WPW_cc872f66fefb4accaf11e176d41691d9_W;
-                    _wtabctl.PostIDWPNaviEx(27);
+                    _wtabctl.EDIS_EventSoftModeChange(27);
                 }
             }
         }
@@ -461,7 +500,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                 {
                     WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabctl = _ctl as WPW_cc872f66fefb4accaf11e176d41691d9_W;
                     NaviBraleren.AddTitle = _wtabctl.GetDocumentTitle();
-                    NaviBraleren.AddPath = _wtabctl.GetDocumentURL();
+                    NaviBraleren.AddPath = _wtabctl.GetTextURL();
                     NaviBraleren.AddIconPath = _wtabctl.ICOFilePath;
 
                 }

@@ -68,14 +68,14 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					// A META tag is named by "name", then "http-equiv", then "content"; one with
 					// none of these is labelled as unknown so the switch below still has a string
 					// to test.
-					if(GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strMetaTagName))
+					if(GWPString.IsNullOrEmpty(strMetaTagName))
 					{
 						strMetaTagName=element.GetAttribute( "http-equiv");
-						if(GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strMetaTagName))
+						if(GWPString.IsNullOrEmpty(strMetaTagName))
 						{
 							strMetaTagName=element.GetAttribute( "content");
 						}
-						if(GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strMetaTagName))
+						if(GWPString.IsNullOrEmpty(strMetaTagName))
 						{
 							strMetaTagName="未知META";
 						}
@@ -144,17 +144,17 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 							
 							W_347ce674750744b9883670c372c472ba_W.W_649e96bca80343fc9fb9204039f7ffb6_W++;
 
-							if(!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(element.InnerText))
+							if(!GWPString.IsNullOrEmpty(element.InnerText))
 							{
 								strLineBuff=element.InnerText.Trim();
 								
-								if(!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strLineBuff))
+								if(!GWPString.IsNullOrEmpty(strLineBuff))
 								{
 									// Emphasised text longer than 38 units is cut to 38 and marked
 									// with "..." so list entries stay short.
-									if(GWPString.GetStringDONT_DISASSEMBLE_ME97bbeb2236a0463bb2166d61a2619252MELVODOR(strLineBuff)>38)
+									if(GWPString.GetStringByteCount(strLineBuff)>38)
 									{
-										W_347ce674750744b9883670c372c472ba_W.W_11812dd954b3498cb1ff9a7a0b26b8f7_W.Add(GWPString.W_99a922a6bf98444098ca626abff3a392_W(strLineBuff,0 , 38) + "...");
+										W_347ce674750744b9883670c372c472ba_W.W_11812dd954b3498cb1ff9a7a0b26b8f7_W.Add(GWPString.SubstringByte(strLineBuff,0 , 38) + "...");
 									}
 									else
 									{
@@ -179,7 +179,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 				foreach (HtmlElement element in items)
 		   {
                 string LINK_TEXT = "";
-                string strHref = GWPString.W_0607228e12fb4bf1906cdfe8746d6552_W(element.GetAttribute("href"));
+                string strHref = GWPString.ToSafeString(element.GetAttribute("href"));
 
 				decCountCTL+=dstep;
 					try
@@ -191,7 +191,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 		       // Anchors with no text are counted apart from those with text; only the text of the
 		       // second kind is a candidate below.
-		       if(GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(element.InnerText))
+		       if(GWPString.IsNullOrEmpty(element.InnerText))
 		       {
 					W_347ce674750744b9883670c372c472ba_W.W_a93d73a585b04046b07574065c20f06b_W++;
 		       }
@@ -202,7 +202,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		       }
 		       // Link text is stored once per distinct text, and its href is added at the same
 		       // time so both lists keep the same index.
-		       if(!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(LINK_TEXT) && W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_W.FindIndex(item => item == LINK_TEXT) ==  -1)
+		       if(!GWPString.IsNullOrEmpty(LINK_TEXT) && W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_W.FindIndex(item => item == LINK_TEXT) ==  -1)
 		       {
 		           if (W_347ce674750744b9883670c372c472ba_W.W_11812dd954b3498cb1ff9a7a0b26b8f7_W.FindIndex(item => item == LINK_TEXT) ==  -1)
 		           {
@@ -220,9 +220,9 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 						if (_Img.TagName.Trim().ToUpper()=="IMG")
 						{
                          W_347ce674750744b9883670c372c472ba_W.W_c0ef9d6f299446ff8b6857177b869439_W++;
-                         if (!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(_Img.GetAttribute("src")))
+                         if (!GWPString.IsNullOrEmpty(_Img.GetAttribute("src")))
                              {
-                              if (GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(_Img.GetAttribute("alt")))
+                              if (GWPString.IsNullOrEmpty(_Img.GetAttribute("alt")))
 								{
                                  LINK_TEXT = "[IMG]紹介なし";
 								}
@@ -234,7 +234,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 						}
 					}
 
-               if (!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(LINK_TEXT) && W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_W.FindIndex(item => item == LINK_TEXT) ==  -1)
+               if (!GWPString.IsNullOrEmpty(LINK_TEXT) && W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_W.FindIndex(item => item == LINK_TEXT) ==  -1)
 		       {
 		           W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_W.Add(LINK_TEXT);
 		           W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_WHref.Add(strHref);
@@ -242,7 +242,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 		       // Each distinct href is stored once, and its counter only grows when a new one is
 		       // added.
-		       if (!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strHref) && W_347ce674750744b9883670c372c472ba_W.W_a7f7ada01e094a24b57e8d1a6eed4365_W.FindIndex(item => item == strHref) ==  -1)
+		       if (!GWPString.IsNullOrEmpty(strHref) && W_347ce674750744b9883670c372c472ba_W.W_a7f7ada01e094a24b57e8d1a6eed4365_W.FindIndex(item => item == strHref) ==  -1)
                    {
                        W_347ce674750744b9883670c372c472ba_W.W_a7f7ada01e094a24b57e8d1a6eed4365_W.Add(strHref);
 		               W_347ce674750744b9883670c372c472ba_W.W_a7f7ada01e094a24b57e8d1a6eed4365_WCount++;
@@ -270,14 +270,14 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					string strSrc=element.GetAttribute( "src");
 					string strAlt=element.GetAttribute( "alt");
 
-					if(!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strSrc))
+					if(!GWPString.IsNullOrEmpty(strSrc))
 					{
 						// Images are deduplicated by src; alt text and position are added only
 						// with a new src, keeping the three lists aligned by index.
 						if(W_347ce674750744b9883670c372c472ba_W.W_70420ceeebe547c1890a4a0245ae6e0d_W.FindIndex(item => item == strSrc) ==  -1)
 						{
 							W_347ce674750744b9883670c372c472ba_W.W_70420ceeebe547c1890a4a0245ae6e0d_W.Add(strSrc);
-							if(GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strAlt))
+							if(GWPString.IsNullOrEmpty(strAlt))
 							{
 								W_347ce674750744b9883670c372c472ba_W.W_91ce7d32c23543039a4a9b79bf8efdfb_W.Add("Altなし");
 							}
@@ -397,7 +397,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 			}
 			catch(Exception ex)
 			{
-				JALVEVIABraleren.form.GSCAlert.W_8fafe126c0a441e5ba363ff12a51149c_W(ex);
+				JALVEVIABraleren.form.GSCAlert.ShowError(ex);
 			}
 			finally
 			{
@@ -415,7 +415,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         {
             string strSrc = element.GetAttribute("src");
 
-            if (!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strSrc))
+            if (!GWPString.IsNullOrEmpty(strSrc))
             {
                 if (W_347ce674750744b9883670c372c472ba_W.W_61fcee7401a84d45a9f973bd1ecbc7fb_W.FindIndex(item => item == (strSrc.Trim())) == -1)
                 {
@@ -429,7 +429,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		       {
 		           strSrc = paramitem.GetAttribute("VALUE");
 
-		           if (!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strSrc))
+		           if (!GWPString.IsNullOrEmpty(strSrc))
 		           {
 
 		               if (strSrc.Trim().ToUpper().EndsWith(".SWF"))
@@ -452,7 +452,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		/// </summary>
 		private string GetAbsoluteUrl(HtmlElement element,string pUrl)
 		{
-			if(GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(pUrl))return "";
+			if(GWPString.IsNullOrEmpty(pUrl))return "";
 
 			if(pUrl.Trim().ToUpper().StartsWith("HTTP"))
 			{
@@ -497,7 +497,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 			string strHref=GetAbsoluteUrl(element,element.GetAttribute( "href"));
 
-			if(!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strHref))
+			if(!GWPString.IsNullOrEmpty(strHref))
 			{
 				if(W_347ce674750744b9883670c372c472ba_W.SEO_LinkList.FindIndex(item => item == (strHref.Trim())) ==  -1)
 				{
@@ -514,7 +514,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		{
 			string strScriptSrc=GetAbsoluteUrl(element,element.GetAttribute( "src"));
 
-			if(!GWPString.W_781d574b6b1a4f9cbd84b7af686b1274_W(strScriptSrc))
+			if(!GWPString.IsNullOrEmpty(strScriptSrc))
 			{
 				if(W_347ce674750744b9883670c372c472ba_W.SEO_ScriptList.FindIndex(item => item == (strScriptSrc.Trim())) ==  -1)
 				{

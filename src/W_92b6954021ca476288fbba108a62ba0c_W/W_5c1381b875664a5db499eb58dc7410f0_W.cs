@@ -123,8 +123,8 @@ internal sealed class W_5c1381b875664a5db499eb58dc7410f0_W {
             GWPHtmlBuilder.W_9f67aaefd0da4425bfd3a0caacad9519_WStartTR();
             // Trims the link text, then cuts it to 16 by the GWPString helpers. "..." is added
             // only when the trimmed length is over 16.
-            string s1 = GWPString.W_99a922a6bf98444098ca626abff3a392_W(linkText.Trim(), 0, 16);
-            if (GWPString.GetStringDONT_DISASSEMBLE_ME97bbeb2236a0463bb2166d61a2619252MELVODOR(linkText.Trim()) > 16) {
+            string s1 = GWPString.SubstringByte(linkText.Trim(), 0, 16);
+            if (GWPString.GetStringByteCount(linkText.Trim()) > 16) {
                 s1 += "...";
             }
             GWPHtmlBuilder.W_9f67aaefd0da4425bfd3a0caacad9519_WTDTitle(WebUtility.HtmlEncode(s1));

@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace WPBraleren
+{
+    /// <summary>
+    /// The start: runs the update check in the background and opens the tabbed main window.
+    /// </summary>
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            new JALVEVIABraleren.form.UpdateChecker().StartCheck();
+            Application.Run(new W_92b6954021ca476288fbba108a62ba0c_W.WPW_cc872f66fefb4accaf11e176d41691d9_WTab());
+        }
+    }
+}

@@ -186,6 +186,7 @@ namespace Crownwood.Magic.Controls
                 if (TabPages.Count > 0)
                 {
                     SelectedTab = TabPages[Math.Min(index, TabPages.Count - 1)];
+                    selectedTab.Control.Focus();
                 }
             }
             RedrawTabs();

@@ -257,7 +257,7 @@ namespace Crownwood.Magic.Controls
             {
                 SelectedTab = page;
             }
-            else if (e.Button == MouseButtons.Right && ContextMenuStrip != null)
+            if (e.Button == MouseButtons.Right && ContextMenuStrip != null)
             {
                 ContextMenuStrip.Show(strip, e.Location);
             }

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using W_92b6954021ca476288fbba108a62ba0c_W;
 using System.Threading;
 using System.Windows.Forms;
 using JALVEVIABraleren.form;
@@ -10,29 +13,44 @@ namespace WPBraleren.Tests
     public class StartTests
     {
         [Fact]
-        public void MainWindowOpensWithOneTabHoldingThePageForm()
+        public void ProgramMainStartsTheUpdateCheckAndOpensTheMainWindowWithOneTab()
         {
-            var window = Ui.StartMainWindow();
-            try
+            using (PageServer server = new PageServer(new Dictionary<string, string> { { "/ver.php", "1.0" } }))
             {
-                Assert.Equal("Web印刷ブラウザーWPBraleren", window.Text);
-                var tabs = Ui.Get<Crownwood.Magic.Controls.TabControl>(window, "W_4ded5c833b8246059fe3dc8fd32f5983_W");
-                Assert.Equal(1, tabs.TabPages.Count);
-                var page = Ui.Page(window);
-                Assert.Same(window, page.WebTabControlWindow);
-                Assert.Same(window.SelectedTab, page.HostTabPage);
-                Assert.True(Ui.Get<Panel>(page, "pnlToolButtons").Visible);
-                Assert.True(Ui.Get<TextBox>(page, "txtWPURL").Visible);
-                Assert.True(Ui.Get<StatusStrip>(page, "stsBar").Visible);
-            }
-            finally
-            {
-                window.Close();
+                string saved = GSCConst.VersionCheckUrl;
+                GSCConst.VersionCheckUrl = server.Root + "ver.php";
+                Thread program = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+                program.SetApartmentState(ApartmentState.STA);
+                program.Start();
+                WPW_cc872f66fefb4accaf11e176d41691d9_WTab window = null;
+                try
+                {
+                    Ui.Pump(() => (window = Application.OpenForms.OfType<WPW_cc872f66fefb4accaf11e176d41691d9_WTab>().FirstOrDefault()) != null
+                        && window.SelectedTab != null && window.SelectedTab.Control.Visible);
+                    Ui.Pump(() => server.WasAsked("/ver.php?ver=1.0"));
+                    Assert.Equal("Web印刷ブラウザーWPBraleren", window.Text);
+                    Assert.Equal(1, Ui.Get<Crownwood.Magic.Controls.TabControl>(window, "W_4ded5c833b8246059fe3dc8fd32f5983_W").TabPages.Count);
+                    var page = Ui.Page(window);
+                    Assert.Same(window, page.WebTabControlWindow);
+                    Assert.Same(window.SelectedTab, page.HostTabPage);
+                    Assert.True(Ui.Get<Panel>(page, "pnlToolButtons").Visible);
+                    Assert.True(Ui.Get<TextBox>(page, "txtWPURL").Visible);
+                    Assert.True(Ui.Get<StatusStrip>(page, "stsBar").Visible);
+                }
+                finally
+                {
+                    GSCConst.VersionCheckUrl = saved;
+                    if (window != null)
+                    {
+                        window.BeginInvoke((Action)window.Close);
+                    }
+                    Assert.True(program.Join(15000));
+                }
             }
         }
 
         [Fact]
-        public void UpdateCheckAsksTheServerWithTheLocalVersion()
+        public void UpdateCheckAsksWithTheLocalVersionAndASameVersionAnswerAsksNothing()
         {
             using (PageServer server = new PageServer(new Dictionary<string, string> { { "/ver.php", "1.0" } }))
             {

@@ -80,6 +80,7 @@ namespace WPBraleren.Tests
             try
             {
                 Ui.Load(page, () => Ui.Enter(page, first));
+                window.Activate();
                 TextBox box = Ui.Get<TextBox>(page, "txtWPURL");
                 Point inBox = box.PointToScreen(new Point(10, 5));
                 Process.Start("xdotool", "mousemove " + inBox.X + " " + inBox.Y + " click 1").WaitForExit();

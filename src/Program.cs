@@ -11,8 +11,6 @@ namespace WPBraleren
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             new JALVEVIABraleren.form.UpdateChecker().StartCheck();
             Application.Run(new W_92b6954021ca476288fbba108a62ba0c_W.WPW_cc872f66fefb4accaf11e176d41691d9_WTab());
         }

@@ -64,6 +64,16 @@ namespace WPBraleren.Tests
         }
 
         [Fact]
+        public void GscTextIsDecryptedWithTheRsaKey()
+        {
+            using (var rsa = new System.Security.Cryptography.RSACryptoServiceProvider(1024))
+            {
+                string text = Convert.ToBase64String(rsa.Encrypt(System.Text.Encoding.UTF8.GetBytes("value1,value2"), false));
+                Assert.Equal("value1,value2", GWPRsa.W_bef70e6e42424e12be59c85e5d411842_W(text, rsa.ToXmlString(true)));
+            }
+        }
+
+        [Fact]
         public void LauncherDoesNothingForAnEmptyPathAndSwallowsAProgramThatCannotStart()
         {
             // The test host's folder holds no WPBraleren.exe, so the start fails and is swallowed.

@@ -10,13 +10,6 @@ namespace WPBraleren.Tests
 {
     public class CaptureTests
     {
-        static QuadrupleALSCDE.WPfrmWPBraleren LoadedPage(Form window)
-        {
-            var page = Ui.Page((W_92b6954021ca476288fbba108a62ba0c_W.WPW_cc872f66fefb4accaf11e176d41691d9_WTab)window);
-            Ui.Load(page, () => Ui.Enter(page, Ui.WritePage("capture.html", "<html><head><title>Capture</title></head><body style=\"margin:3px\">text</body></html>")));
-            return page;
-        }
-
         static string NewPng()
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
@@ -36,7 +29,7 @@ namespace WPBraleren.Tests
             var window = Ui.StartMainWindow();
             try
             {
-                var page = LoadedPage(window);
+                var page = Ui.LoadedPage(window);
                 List<string> dialogs = Ui.AnswerDialogs(() => Ui.Call(page, "tbSaveView_Click", null, null), dialog =>
                 {
                     if (dialog.Text == "Save As") Ui.SaveAs(dialog, target); else dialog.Close();
@@ -60,7 +53,7 @@ namespace WPBraleren.Tests
             var window = Ui.StartMainWindow();
             try
             {
-                var page = LoadedPage(window);
+                var page = Ui.LoadedPage(window);
                 Exception stop = null;
                 Ui.AnswerDialogs(() => stop = Record.Exception(() => page.EDIS_EventSoftModeChange(9)), dialog => Ui.SaveAs(dialog, target));
                 Assert.IsType<NotSupportedException>(stop);
@@ -80,7 +73,7 @@ namespace WPBraleren.Tests
             var window = Ui.StartMainWindow();
             try
             {
-                var page = LoadedPage(window);
+                var page = Ui.LoadedPage(window);
                 bool barsHidden = false;
                 List<string> dialogs = Ui.AnswerDialogs(() => Ui.Call(page, "btnScreenCaptureSave_Click", null, null), dialog =>
                 {
@@ -118,7 +111,7 @@ namespace WPBraleren.Tests
             var window = Ui.StartMainWindow();
             try
             {
-                var page = LoadedPage(window);
+                var page = Ui.LoadedPage(window);
                 List<string> dialogs = Ui.AnswerDialogs(() => page.EDIS_EventSoftModeChange(18), dialog =>
                 {
                     if (dialog is SCCaptureAreaDialog) Drag(dialog, new Point(50, 50), new Point(50, 50)); else dialog.Close();

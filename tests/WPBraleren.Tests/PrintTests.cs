@@ -17,13 +17,6 @@ namespace WPBraleren.Tests
         static readonly Rectangle Paper = new Rectangle(0, 0, 850, 1100);
         static readonly Rectangle Margins = new Rectangle(100, 100, 650, 900);
 
-        static WPfrmWPBraleren LoadedPage(W_92b6954021ca476288fbba108a62ba0c_W.WPW_cc872f66fefb4accaf11e176d41691d9_WTab window)
-        {
-            var page = Ui.Page(window);
-            Ui.Load(page, () => Ui.Enter(page, Ui.WritePage("print.html", "<html><head><title>Print</title></head><body>text</body></html>")));
-            return page;
-        }
-
         static string MakeImage(int width, int height)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
@@ -87,7 +80,7 @@ namespace WPBraleren.Tests
             var window = Ui.StartMainWindow();
             try
             {
-                var page = LoadedPage(window);
+                var page = Ui.LoadedPage(window);
                 PrintDocument previewed = null;
                 List<string> dialogs = Ui.AnswerDialogs(() => Ui.Call(page, "btnPrintPart_Click", null, null), dialog =>
                 {
@@ -144,7 +137,7 @@ namespace WPBraleren.Tests
             var window = Ui.StartMainWindow();
             try
             {
-                var page = LoadedPage(window);
+                var page = Ui.LoadedPage(window);
                 Exception stop = null;
                 Ui.AnswerDialogs(() => stop = Record.Exception(() => Ui.Call(page, "btnPrintAll_Click", null, null)), dialog =>
                 {
@@ -231,7 +224,7 @@ namespace WPBraleren.Tests
             var window = Ui.StartMainWindow();
             try
             {
-                var page = LoadedPage(window);
+                var page = Ui.LoadedPage(window);
                 List<string> dialogs = Ui.AnswerDialogs(() => Ui.Call(page, "WPfrmWPBraleren_KeyDown", page, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.P)), dialog =>
                 {
                     if (dialog is SCCaptureAreaDialog)

@@ -75,6 +75,16 @@ namespace WPBraleren.Tests
         }
 
         /// <summary>
+        /// The window's current page with a small page loaded into it.
+        /// </summary>
+        public static WPfrmWPBraleren LoadedPage(WPW_cc872f66fefb4accaf11e176d41691d9_WTab window)
+        {
+            WPfrmWPBraleren page = Page(window);
+            Load(page, () => Enter(page, WritePage("loaded.html", "<html><head><title>Loaded</title></head><body style=\"margin:3px\">text</body></html>")));
+            return page;
+        }
+
+        /// <summary>
         /// Types text into the page's URL box and presses Enter.
         /// </summary>
         public static void Enter(WPfrmWPBraleren page, string text)

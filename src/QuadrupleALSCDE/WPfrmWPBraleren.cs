@@ -1464,6 +1464,7 @@ namespace QuadrupleALSCDE {
 			try {
 				int wWidth;
 				int wHeigth;
+				Graphics srcGrp;
 				IntPtr srcHdc;
 				Bitmap bmp;
 				Graphics grp;
@@ -1475,7 +1476,8 @@ namespace QuadrupleALSCDE {
 
 					// Copies what is on screen from the browser window's DC, so only the visible
 					// area is captured and anything covering it ends up in the image too.
-					srcHdc = wbMain.CreateGraphics().GetHdc();
+					srcGrp = wbMain.CreateGraphics();
+					srcHdc = srcGrp.GetHdc();
 					bmp = new Bitmap(wWidth, wHeigth);
 					grp = Graphics.FromImage(bmp);
 					grp.Clear(System.Drawing.Color.White);    //白で塗りつぶして、透明であることが分からないようにします。
@@ -1485,13 +1487,15 @@ namespace QuadrupleALSCDE {
 					// equal here, so the stretch does not resize.
 					GDI.StretchBlt(dstHdc, 0, 0, wbMain.Width, wbMain.Height, srcHdc, 0, 0, wbMain.Width, wbMain.Height, 0xCC0020);
 				} else {
-					srcHdc = wbMain.CreateGraphics().GetHdc();
+					srcGrp = wbMain.CreateGraphics();
+					srcHdc = srcGrp.GetHdc();
 					bmp = new Bitmap(wbMain.Width, wbMain.Height);
 					grp = Graphics.FromImage(bmp);
 					dstHdc = grp.GetHdc();
 					GDI.BitBlt(dstHdc, 0, 0, wbMain.Width, wbMain.Height, srcHdc, 0, 0, 0xCC0020);
 				}
 				grp.ReleaseHdc(dstHdc);
+				srcGrp.ReleaseHdc(srcHdc);
 
 				// The caller owns the returned bitmap and must dispose it.
 				return bmp;

@@ -25,6 +25,12 @@ namespace WPBraleren.Tests
         [Fact]
         public void SaveVisibleContentWritesAPngOfTheBrowserArea()
         {
+            string failure = Ui.RunAlone(SaveVisibleContent);
+            Assert.True(failure == null, failure);
+        }
+
+        public static void SaveVisibleContent()
+        {
             string target = NewPng();
             var window = Ui.StartMainWindow();
             try
@@ -39,6 +45,9 @@ namespace WPBraleren.Tests
                 {
                     Assert.Equal(page.GetWebBrowser().Size, saved.Size);
                 }
+                // A Graphics finalized while it still holds the browser's HDC ends the process.
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             }
             finally
             {

@@ -32,6 +32,31 @@ namespace WPBraleren.Tests
             }
         }
 
+        /// <summary>
+        /// Runs a test's body in a process of its own; returns what it wrote to stderr if it failed.
+        /// The test host turns on the legacy unhandled-exception policy, under which Mono drops what
+        /// a finalizer throws; in a process of its own that ends the run, as it ends the program.
+        /// </summary>
+        public static string RunAlone(Action body)
+        {
+            var start = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName,
+                string.Format("\"{0}\" {1} {2}", new Uri(typeof(Ui).Assembly.CodeBase).LocalPath, body.Method.DeclaringType.FullName, body.Method.Name));
+            start.UseShellExecute = false;
+            start.RedirectStandardError = true;
+            using (Process child = Process.Start(start))
+            {
+                string errors = child.StandardError.ReadToEnd();
+                child.WaitForExit();
+                return child.ExitCode == 0 ? null : "exit code " + child.ExitCode + ": " + errors;
+            }
+        }
+
+        [STAThread]
+        static void Main(string[] args)
+        {
+            typeof(Ui).Assembly.GetType(args[0]).GetMethod(args[1]).Invoke(null, null);
+        }
+
         public static T Get<T>(object target, string name)
         {
             for (Type type = target.GetType(); type != null; type = type.BaseType)

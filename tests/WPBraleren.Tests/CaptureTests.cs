@@ -29,7 +29,7 @@ namespace WPBraleren.Tests
             Assert.True(failure == null, failure);
         }
 
-        public static void SaveVisibleContent()
+        static void SaveVisibleContent()
         {
             string target = NewPng();
             var window = Ui.StartMainWindow();

@@ -54,7 +54,7 @@ namespace WPBraleren.Tests
         [STAThread]
         static void Main(string[] args)
         {
-            typeof(Ui).Assembly.GetType(args[0]).GetMethod(args[1]).Invoke(null, null);
+            typeof(Ui).Assembly.GetType(args[0]).GetMethod(args[1], BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
         }
 
         public static T Get<T>(object target, string name)

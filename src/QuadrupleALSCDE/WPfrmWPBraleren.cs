@@ -997,9 +997,9 @@ namespace QuadrupleALSCDE {
 				switch (e.KeyCode) {
 					case Keys.Tab:    //入力キー
 						if (e.Shift) {
-							WebTabControlWindow.NewTabPage(3);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
+							WebTabControlWindow.NewTabPage(2);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
 						} else {
-							WebTabControlWindow.NewTabPage(4);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
+							WebTabControlWindow.NewTabPage(3);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
 						}
 						break;
 				}
@@ -1155,7 +1155,8 @@ namespace QuadrupleALSCDE {
 				}
 
 				//所得する場合の画像サイズ
-				using (Bitmap objBitmap = new Bitmap(rectBody.Size.Width, rectBody.Size.Height, this.CreateGraphics())) {
+				using (Graphics objFormGraphics = this.CreateGraphics())
+				using (Bitmap objBitmap = new Bitmap(rectBody.Size.Width, rectBody.Size.Height, objFormGraphics)) {
 					//描く処理
 					using (Graphics objGraphics = Graphics.FromImage(objBitmap)) {
 
@@ -1264,6 +1265,7 @@ namespace QuadrupleALSCDE {
 							e.HasMorePages = false;
 							mintPrintPage = 0;
 						}
+						_image.Dispose();
 						break;
 					case JALVEVIABraleren.form.PaperFitEnum.WidthBase:
 						//幅は用紙幅を基準にし、高さは用紙高さを基準として用紙毎に分けた画像が存在しない場合に、用紙毎に分けた画像を作ります
@@ -1308,6 +1310,7 @@ namespace QuadrupleALSCDE {
 							e.HasMorePages = false;
 							mintPrintPage = 0;
 						}
+						_image.Dispose();
 						break;
 					default:
 						e.HasMorePages = false;
@@ -1363,7 +1366,10 @@ namespace QuadrupleALSCDE {
 				pointPrevDlg.Document = pointPnDc;
 				//印刷プレビューダイアログを表示する
 				pointPrevDlg.ShowDialog(this);
+				pointPrevDlg.Dispose();
 			}
+			pageDialog.Dispose();
+			pointPnDc.Dispose();
 		}
 
 		/// <summary>
@@ -1449,7 +1455,10 @@ namespace QuadrupleALSCDE {
 				pointPrevDlg.Document = pointPnDc;
 				//印刷プレビューダイアログを表示する
 				pointPrevDlg.ShowDialog(this);
+				pointPrevDlg.Dispose();
 			}
+			pageDialog.Dispose();
+			pointPnDc.Dispose();
 		}
 
 		/// <summary>
@@ -1496,6 +1505,8 @@ namespace QuadrupleALSCDE {
 				}
 				grp.ReleaseHdc(dstHdc);
 				srcGrp.ReleaseHdc(srcHdc);
+				grp.Dispose();
+				srcGrp.Dispose();
 
 				// The caller owns the returned bitmap and must dispose it.
 				return bmp;
@@ -1782,15 +1793,16 @@ namespace QuadrupleALSCDE {
 			// URL を組み立てる
 			string strURL = "";
 			if (pobjElement.Document.Url.AbsolutePath == "/") {
-				strURL = pobjElement.Document.Url.AbsoluteUri;
+				strURL = pobjElement.Document.Url.GetLeftPart(UriPartial.Authority);
 			} else {
-				// Takes the scheme and authority by cutting the absolute URI at the start of the
-				// path. When the path is "/" the whole URI is used, which already ends with a
-				// slash.
-				strURL = (pobjElement.Document.Url.AbsoluteUri.Substring(0, pobjElement.Document.Url.AbsoluteUri.IndexOf(pobjElement.Document.Url.AbsolutePath)));
+				// Takes the scheme and authority, without the path and query.
+				strURL = pobjElement.Document.Url.GetLeftPart(UriPartial.Authority);
 			}
 
-			if (pstrHref.StartsWith("/")) {
+			if (pstrHref.StartsWith("//")) {
+				// スキーム相対パスなら
+				strURL = pobjElement.Document.Url.Scheme + ":" + pstrHref;
+			} else if (pstrHref.StartsWith("/")) {
 				// ドメイン直下相対パスなら
 				strURL = strURL + pstrHref;
 			} else {
@@ -1848,9 +1860,9 @@ namespace QuadrupleALSCDE {
 				try {
 					// Icon loading errors, such as a file that is not an ICO, are swallowed so the
 					// tab just keeps its icon.
-					System.IO.FileStream icoFileSt = new System.IO.FileStream(ICOFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-					HostTabPage.Icon = new System.Drawing.Icon(icoFileSt);
-					icoFileSt.Close();
+					using (System.IO.FileStream icoFileSt = new System.IO.FileStream(ICOFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read)) {
+						HostTabPage.Icon = new System.Drawing.Icon(icoFileSt);
+					}
 				} catch {
 				}
 			}
@@ -2100,9 +2112,9 @@ namespace QuadrupleALSCDE {
 						break;
 					case Keys.Tab:    //入力キー
 						if (e.Shift) {
-							WebTabControlWindow.NewTabPage(3);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
+							WebTabControlWindow.NewTabPage(2);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
 						} else {
-							WebTabControlWindow.NewTabPage(4);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
+							WebTabControlWindow.NewTabPage(3);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
 						}
 						break;
 				}
@@ -2212,6 +2224,8 @@ namespace QuadrupleALSCDE {
 							if (wPNG != null) {
 								wPNG.Save(pstrFilePath, System.Drawing.Imaging.ImageFormat.Png);
 							}
+							wobjGraphics.Dispose();
+							wPNG.Dispose();
 						}
 					} else {
 						return false;
@@ -2594,6 +2608,7 @@ namespace QuadrupleALSCDE {
 			// so the top panel is painted with the tool button panel's size.
 			System.Drawing.Brush wobjBrush = new System.Drawing.Drawing2D.LinearGradientBrush(_rect, Color.WhiteSmoke, Color.FromArgb(192, 192, 192), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 			pobjGraphics.FillRectangle(wobjBrush, _rect);
+			wobjBrush.Dispose();
 		}
 
 		/// <summary>
@@ -2619,10 +2634,13 @@ namespace QuadrupleALSCDE {
 				Rectangle _rect = new Rectangle(0, 0, lblURL.Width, lblURL.Height);
 				System.Drawing.Brush wobjBrush = new System.Drawing.Drawing2D.LinearGradientBrush(_rect, Color.WhiteSmoke, Color.FromArgb(192, 192, 192), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 				gr.FillRectangle(wobjBrush, _rect);
+				wobjBrush.Dispose();
 
 				// The label text is drawn over the gradient by hand because the gradient covers
 				// the label's own text.
-				gr.DrawString("Uri:", GetDefaultFont(), Brushes.Black, 3, 5);
+				using (Font wobjFont = GetDefaultFont()) {
+					gr.DrawString("Uri:", wobjFont, Brushes.Black, 3, 5);
+				}
 			}catch{
 			}
 		}
@@ -2638,6 +2656,7 @@ namespace QuadrupleALSCDE {
 				Rectangle _rect = new Rectangle(0, 0, stsBar.Width, stsBar.Height);
 				System.Drawing.Brush wobjBrush = new System.Drawing.Drawing2D.LinearGradientBrush(_rect, Color.WhiteSmoke, Color.FromArgb(192, 192, 192), System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 				gr.FillRectangle(wobjBrush, _rect);
+				wobjBrush.Dispose();
 				
 			}catch{
 			}

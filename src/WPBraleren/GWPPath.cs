@@ -47,9 +47,16 @@ namespace WPBraleren
 
         public static string GetImageFolderPath()
         {
-            // GetImageFolder is called here so that the relative image folder is created if
-            // missing before it is joined to the program folder.
-            return System.IO.Path.Combine(GWPPath.GetAppPath(), GWPPath.GetImageFolder());
+            // The image folder is created under the program folder if missing, whatever the
+            // process's current directory.
+            string imagePath = System.IO.Path.Combine(GWPPath.GetAppPath(), GWPPath.ImageFolder);
+
+            if (!System.IO.Directory.Exists(imagePath))
+            {
+                System.IO.Directory.CreateDirectory(imagePath);
+            }
+
+            return imagePath;
         }
 
         public static string GetResFolder()

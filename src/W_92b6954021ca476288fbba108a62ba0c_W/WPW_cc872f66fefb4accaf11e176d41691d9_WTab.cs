@@ -317,7 +317,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         private void WPW_cc872f66fefb4accaf11e176d41691d9_WTab_KeyDown(object sender, KeyEventArgs e)
         {
 
-            // Only Ctrl+Tab is handled: with Shift it sends command 3, without it command 4.
+            // Only Ctrl+Tab is handled: with Shift it moves to the left tab (command 2), without it to the right tab (command 3).
             switch (e.KeyCode)
             {
                 // CTRL押下時
@@ -331,12 +331,12 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                                     // Shiftも押下時
                                     if (e.Shift)
                                     {
-                                        NewTabPage(3);
+                                        NewTabPage(2);
 
                                     }
                                     else
                                     {
-                                        NewTabPage(4);
+                                        NewTabPage(3);
                                     }
                                     break;
                             }

@@ -462,12 +462,16 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 			string strCurrentUrl="";
 			if(element.Document.Url.AbsolutePath=="/")
 			{
-				strCurrentUrl=element.Document.Url.AbsoluteUri;
+				strCurrentUrl=element.Document.Url.GetLeftPart(UriPartial.Authority);
 			}
 			else
 			{
-				// Keeps the scheme and host by cutting the absolute URI where its path begins.
-				strCurrentUrl=element.Document.Url.AbsoluteUri.Substring(0,element.Document.Url.AbsoluteUri.IndexOf(element.Document.Url.AbsolutePath)) ;
+				// Keeps the scheme and host, without the path and query.
+				strCurrentUrl=element.Document.Url.GetLeftPart(UriPartial.Authority);
+			}
+			if(pUrl.StartsWith("//"))
+			{
+				return element.Document.Url.Scheme + ":" + pUrl;
 			}
 			if(pUrl.StartsWith("/"))
 			{

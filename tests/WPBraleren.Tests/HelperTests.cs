@@ -20,13 +20,30 @@ namespace WPBraleren.Tests
             Assert.Equal(Path.Combine(Path.GetTempPath(), "shot.png"), GWPPath.GetTempImagePath("shot"));
             Assert.Matches("^" + Path.GetTempPath() + "[0-9a-f]{32}\\.html$", GWPPath.GetAnalysisFilePath());
             Assert.Equal(Path.Combine("db", "a.db"), GWPPath.GetDbFilePath("a.db"));
-            Assert.Equal(Path.Combine(app, "img"), GWPPath.GetImageFolderPath());
             Assert.Equal("res", GWPPath.GetResFolder());
-            foreach (string folder in new[] { "db", "img", "res" })
+            foreach (string folder in new[] { "db", "res" })
             {
                 Assert.True(Directory.Exists(Path.Combine(Directory.GetCurrentDirectory(), folder)));
             }
             Assert.Equal(Path.Combine("/site", "res"), GWPPath.LoadProject("/site").res);
+        }
+
+        [Fact]
+        public void ImageFolderIsMadeInTheProgramFolderWhateverTheWorkingFolder()
+        {
+            string failure = Ui.RunAlone(ImageFolderInTheProgramFolder);
+            Assert.True(failure == null, failure);
+        }
+
+        static void ImageFolderInTheProgramFolder()
+        {
+            // In a process of its own the program folder is the tests' own, not the test host's.
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            GWPPath.ImageFolder = "img-" + GWPString.GetGuidString();
+            string folder = GWPPath.GetImageFolderPath();
+            Assert.Equal(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), GWPPath.ImageFolder), folder);
+            Assert.True(Directory.Exists(folder));
+            Directory.Delete(folder);
         }
 
         [Fact]

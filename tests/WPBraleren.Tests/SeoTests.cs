@@ -82,6 +82,16 @@ namespace WPBraleren.Tests
                 Assert.Equal(new[] { "show.swf", "clip.swf" }, result.W_61fcee7401a84d45a9f973bd1ecbc7fb_W);
                 Assert.Equal(new[] { "file:///css/site.css" }, result.SEO_LinkList);
                 Assert.Equal(new[] { new Uri(page.GetTextURL().Replace("shop.html", "js/app.js")).AbsoluteUri }, result.SEO_ScriptList);
+
+                // At the site root, references resolve against the host alone; a scheme-relative one keeps its own host.
+                using (PageServer server = new PageServer(new Dictionary<string, string> { { "/", Site.Replace("<script>var x;</script>", "<script src=\"//cdn.example/lib.js\"></script>") } }))
+                {
+                    Ui.Load(page, () => Ui.Enter(page, server.Root.Substring("http://".Length) + "?a=1"));
+                    analyzer = new W_352141d3ad834b9f98bf3e2b971036de_W { W_2255f402b11548f2b5713f83a9a5123c_W = page.GetWebBrowser() };
+                    analyzer.Run();
+                    Assert.Equal(new[] { server.Root + "css/site.css" }, analyzer.W_347ce674750744b9883670c372c472ba_W.SEO_LinkList);
+                    Assert.Equal(new[] { server.Root + "js/app.js", "http://cdn.example/lib.js" }, analyzer.W_347ce674750744b9883670c372c472ba_W.SEO_ScriptList);
+                }
             }
             finally
             {

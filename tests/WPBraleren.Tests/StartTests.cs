@@ -50,9 +50,10 @@ namespace WPBraleren.Tests
         }
 
         [Fact]
-        public void UpdateCheckAsksWithTheLocalVersionAndASameVersionAnswerAsksNothing()
+        public void UpdateCheckAsksWithTheLocalVersionAndOnlyANewerVersionAsks()
         {
-            using (PageServer server = new PageServer(new Dictionary<string, string> { { "/ver.php", "1.0" } }))
+            var answers = new Dictionary<string, string> { { "/ver.php", "1.0" } };
+            using (PageServer server = new PageServer(answers))
             {
                 string saved = GSCConst.VersionCheckUrl;
                 GSCConst.VersionCheckUrl = server.Root + "ver.php";
@@ -63,9 +64,17 @@ namespace WPBraleren.Tests
                     Ui.Pump(() => server.WasAsked("/ver.php?ver=1.0"));
                     Thread.Sleep(1000);
                     Assert.Equal(forms, Application.OpenForms.Count);
+
+                    // A newer version is offered whatever number format the user's culture has.
+                    answers["/ver.php"] = "1.1";
+                    System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+                    bool asked = false;
+                    List<string> texts = Ui.AnswerDialogs(() => { new UpdateChecker().StartCheck(); Ui.Pump(() => asked); }, dialog => { asked = true; dialog.Close(); });
+                    Assert.Equal(new[] { "SCEndia新しいバージョン1.1もうリリースされました、ご利用いただきますか？" }, texts);
                 }
                 finally
                 {
+                    System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null;
                     GSCConst.VersionCheckUrl = saved;
                 }
             }

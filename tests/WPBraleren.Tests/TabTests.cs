@@ -63,6 +63,18 @@ namespace WPBraleren.Tests
                 Assert.Equal(1, tabs.SelectedIndex);
                 Ui.Call(window, "mnuToRight_Click", null, null);
                 Assert.Equal(2, tabs.SelectedIndex);
+                // Ctrl+Tab moves right and Ctrl+Shift+Tab left, from the tab window, the URL box and the browser.
+                Ui.Call(window, "WPW_cc872f66fefb4accaf11e176d41691d9_WTab_KeyDown", window, new KeyEventArgs(Keys.Control | Keys.Tab));
+                Assert.Equal(0, tabs.SelectedIndex);
+                Ui.Call(Ui.Page(window), "txtWPURL_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.Tab));
+                Assert.Equal(2, tabs.SelectedIndex);
+                Ui.Call(Ui.Page(window), "txtWPURL_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.Tab));
+                Assert.Equal(0, tabs.SelectedIndex);
+                Key(Ui.Page(window), Keys.Control | Keys.Shift | Keys.Tab);
+                Assert.Equal(2, tabs.SelectedIndex);
+                Key(Ui.Page(window), Keys.Control | Keys.Tab);
+                Assert.Equal(0, tabs.SelectedIndex);
+                Assert.Equal(3, tabs.TabPages.Count);
             }
             finally
             {

@@ -66,21 +66,23 @@ namespace JALVEVIABraleren.form {
                 }
                 try
                 {
-                    WebClient client = new WebClient();
-                    // If the download fails for any reason, the check ends silently.
-                    Byte[] pageData = client.DownloadData(GSCConst.VersionCheckUrl + "?ver=" + localversion);
-                    // Encoding.Default is the system ANSI code page. Trim removes the whitespace
-                    // around the reply.
-                    cVer = Encoding.Default.GetString(pageData).Trim();
+                    using (WebClient client = new WebClient())
+                    {
+                        // If the download fails for any reason, the check ends silently.
+                        Byte[] pageData = client.DownloadData(GSCConst.VersionCheckUrl + "?ver=" + localversion);
+                        // Encoding.Default is the system ANSI code page. Trim removes the whitespace
+                        // around the reply.
+                        cVer = Encoding.Default.GetString(pageData).Trim();
+                    }
                 }
                 catch
                 {
                     return;
                 }
-                // Versions compare as decimal numbers using the current culture. For example, a
-                // server reply of 1.5 beats a local 1.4. A reply that cannot be parsed throws, and
-                // the outer catch handles it.
-                if (cVer != localversion && double.Parse(cVer) > double.Parse(localversion)) // 新版本 
+                // Versions compare part by part as whole numbers. For example, a server reply of
+                // 1.10 beats a local 1.9. A reply that cannot be parsed throws, and the outer catch
+                // handles it.
+                if (cVer != localversion && new Version(cVer) > new Version(localversion)) // 新版本 
                 {
                     // This message box is shown from the worker thread with no owner window.
                     DialogResult dr = MessageBox.Show(string.Format("SCEndia新しいバージョン{0}もうリリースされました、ご利用いただきますか？", cVer), "更新チェック", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);

@@ -26,6 +26,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W.progress
             W_ac9b2517418a474191f680817c8dc291_W.W_69c581941a9e42708523077f779c905d_WObj = this;
             // ShowDialog blocks the caller until the dialog closes.
             W_ac9b2517418a474191f680817c8dc291_W.ShowDialog();
+            W_ac9b2517418a474191f680817c8dc291_W.Dispose();
         }
 
         /// <summary>

@@ -2381,7 +2381,7 @@ namespace QuadrupleALSCDE {
 				WPSeoAnalyzer objAnalyzer = new WPSeoAnalyzer();
 				objAnalyzer.W_2255f402b11548f2b5713f83a9a5123c_W = wbMain;
 				objAnalyzer.Run();
-				if (objAnalyzer.W_f76d32f06b5a4fbc80948ab2b798999e_W) {
+				if (objAnalyzer.IsOK) {
 					string strResultPath = GWPPath.GetAnalysisFilePath();
 					JALVEVIABraleren.form.GSCFile.WriteText(strResultPath, objAnalyzer.W_347ce674750744b9883670c372c472ba_W.ToString(), FileMode.Create);
 					WebTabControlWindow.FrmBackURL(strResultPath);

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using W_27d30749646840b3959df6b4bac34aed_W = W_92b6954021ca476288fbba108a62ba0c_W.progress.W_27d30749646840b3959df6b4bac34aed_W;
+using W_92b6954021ca476288fbba108a62ba0c_W.progress;
 using W_5c1381b875664a5db499eb58dc7410f0_W = W_92b6954021ca476288fbba108a62ba0c_W.W_5c1381b875664a5db499eb58dc7410f0_W;
 
 namespace W_92b6954021ca476288fbba108a62ba0c_W
 {
-    sealed class W_352141d3ad834b9f98bf3e2b971036de_W : W_27d30749646840b3959df6b4bac34aed_W
+    sealed class W_352141d3ad834b9f98bf3e2b971036de_W : ProgressJob
     {
 
 		public WebBrowser  W_2255f402b11548f2b5713f83a9a5123c_W;
@@ -47,10 +47,10 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                 // end and the analysis stops here.
                 if (decCount == 0)
                 {
-                    W_c782ddf77dc340d9bbd8533e2d853215_W(W_e19b45b62ef94620a65b799966b4f6b4_W());
+                    SetValue(GetMaximum());
                     return;
                 }
-				int maxpos=W_e19b45b62ef94620a65b799966b4f6b4_W();
+				int maxpos=GetMaximum();
 
 				// One step per visit, so that after all loops the position reaches maxpos.
 				// Example: maxpos 100 and a total of 400 give a step of 0.25, so the bar moves by
@@ -60,7 +60,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 				Decimal decCountCTL=0;
 
-				W_c782ddf77dc340d9bbd8533e2d853215_W(0);
+				SetValue(0);
 				
 				foreach(HtmlElement element in METAitems)
 				{
@@ -87,7 +87,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					// display.
 					try
 					{
-						W_4fa67da5759b441080b2dbc732ce2e05_W((Int32)decCountCTL ,strMetaTagName);
+						SetProgress((Int32)decCountCTL ,strMetaTagName);
 					}
 					catch{}
 					// Lets the form repaint and take the cancel click while this loop runs on the
@@ -108,7 +108,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					}
 					// Cancel is checked after each element; returning still runs the finally block
 					// below.
-					if(W_ac9b2517418a474191f680817c8dc291_W.DialogResult==DialogResult.Cancel)
+					if(progressDialog.DialogResult==DialogResult.Cancel)
 					{
 						return;
 					}
@@ -120,7 +120,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					decCountCTL+=dstep;
 					try
 					{
-						W_4fa67da5759b441080b2dbc732ce2e05_W((Int32)decCountCTL ,"キーワード分析中…");
+						SetProgress((Int32)decCountCTL ,"キーワード分析中…");
 					}
 					catch{}
 					Application.DoEvents();
@@ -168,7 +168,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 					}
 
-					if(W_ac9b2517418a474191f680817c8dc291_W.DialogResult==DialogResult.Cancel)
+					if(progressDialog.DialogResult==DialogResult.Cancel)
 					{
 						return;
 					}
@@ -184,7 +184,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 				decCountCTL+=dstep;
 					try
 					{
-						W_4fa67da5759b441080b2dbc732ce2e05_W((Int32)decCountCTL ,"リンク分析中…");
+						SetProgress((Int32)decCountCTL ,"リンク分析中…");
 					}
 					catch{}
 					Application.DoEvents();
@@ -248,7 +248,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		               W_347ce674750744b9883670c372c472ba_W.W_a7f7ada01e094a24b57e8d1a6eed4365_WCount++;
                    }
 
-               if(W_ac9b2517418a474191f680817c8dc291_W.DialogResult==DialogResult.Cancel)
+               if(progressDialog.DialogResult==DialogResult.Cancel)
 		       {
 		           return;
 		       }
@@ -262,7 +262,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					decCountCTL+=dstep;
 					try
 					{
-						W_4fa67da5759b441080b2dbc732ce2e05_W((Int32)decCountCTL ,"イメージ分析中…");
+						SetProgress((Int32)decCountCTL ,"イメージ分析中…");
 					}
 					catch{}
 					Application.DoEvents();
@@ -290,7 +290,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 						}
 					}
 				
-					if(W_ac9b2517418a474191f680817c8dc291_W.DialogResult==DialogResult.Cancel)
+					if(progressDialog.DialogResult==DialogResult.Cancel)
 					{
 						return;
 					}
@@ -308,14 +308,14 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					decCountCTL+=dstep;
 					try
 					{
-						W_4fa67da5759b441080b2dbc732ce2e05_W((Int32)decCountCTL ,"Object分析中…");
+						SetProgress((Int32)decCountCTL ,"Object分析中…");
 					}
 					catch{}
 					Application.DoEvents();
 
 					Analysis_Object(element);
 					
-					if(W_ac9b2517418a474191f680817c8dc291_W.DialogResult==DialogResult.Cancel)
+					if(progressDialog.DialogResult==DialogResult.Cancel)
 					{
 						return;
 					}
@@ -326,14 +326,14 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					decCountCTL+=dstep;
 					try
 					{
-						W_4fa67da5759b441080b2dbc732ce2e05_W((Int32)decCountCTL ,"Object分析中…");
+						SetProgress((Int32)decCountCTL ,"Object分析中…");
 					}
 					catch{}
 					Application.DoEvents();
 
 					Analysis_Object(element);
 					
-					if(W_ac9b2517418a474191f680817c8dc291_W.DialogResult==DialogResult.Cancel)
+					if(progressDialog.DialogResult==DialogResult.Cancel)
 					{
 						return;
 					}
@@ -348,7 +348,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					decCountCTL+=dstep;
 					try
 					{
-						W_4fa67da5759b441080b2dbc732ce2e05_W((Int32)decCountCTL ,"Link分析中…");
+						SetProgress((Int32)decCountCTL ,"Link分析中…");
 					}
 					catch{}
 					Application.DoEvents();
@@ -356,7 +356,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					
 					Analysis_Link(element);
 					
-					if(W_ac9b2517418a474191f680817c8dc291_W.DialogResult==DialogResult.Cancel)
+					if(progressDialog.DialogResult==DialogResult.Cancel)
 					{
 						return;
 					}
@@ -367,14 +367,14 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					decCountCTL+=dstep;
 					try
 					{
-						W_4fa67da5759b441080b2dbc732ce2e05_W((Int32)decCountCTL ,"Script分析中…");
+						SetProgress((Int32)decCountCTL ,"Script分析中…");
 					}
 					catch{}
 					Application.DoEvents();
 					
 					Analysis_Script(element);
 					
-					if(W_ac9b2517418a474191f680817c8dc291_W.DialogResult==DialogResult.Cancel)
+					if(progressDialog.DialogResult==DialogResult.Cancel)
 					{
 						return;
 					}
@@ -389,9 +389,9 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 				// Forces the bar to its end, because the sum of truncated steps can fall short of
 				// maxpos.
-				W_c782ddf77dc340d9bbd8533e2d853215_W(W_e19b45b62ef94620a65b799966b4f6b4_W());
+				SetValue(GetMaximum());
 
-				W_f76d32f06b5a4fbc80948ab2b798999e_W=true;
+				IsOK=true;
 
                 JALVEVIABraleren.form.GSCUtil.W_1c2a5a72aa6041b48d795f9afd443165_W();
 			}
@@ -402,7 +402,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 			finally
 			{
 				// Runs on success, on cancel and on error alike.
-				W_f241c05da2754bf7af85fa268cc33113_W();
+				Finish();
 			}
 		}
 

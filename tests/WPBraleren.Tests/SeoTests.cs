@@ -21,7 +21,7 @@ namespace WPBraleren.Tests
 
         static bool IsProgress(Form dialog)
         {
-            return dialog is W_9be2160e797441a2916578b394bafdd6_W;
+            return dialog is ProgressDialog;
         }
 
         [Fact]
@@ -61,7 +61,7 @@ namespace WPBraleren.Tests
                 Ui.Load(page, () => Ui.Enter(page, Ui.WritePage("shop.html", Site)));
                 var analyzer = new W_352141d3ad834b9f98bf3e2b971036de_W { W_2255f402b11548f2b5713f83a9a5123c_W = page.GetWebBrowser() };
                 analyzer.Run();
-                Assert.True(analyzer.W_f76d32f06b5a4fbc80948ab2b798999e_W);
+                Assert.True(analyzer.IsOK);
                 var result = analyzer.W_347ce674750744b9883670c372c472ba_W;
                 Assert.Equal("Shop <Best>", result.W_d9e87ba29e1f48a3ba37b44776e6602b_W);
                 Assert.Equal("tea, cups", result.W_5d9356eb27524e068844cf32a9dbd071_W);
@@ -140,7 +140,7 @@ namespace WPBraleren.Tests
                 Ui.Load(page, () => Ui.Enter(page, Ui.WritePage("many.html", links.ToString())));
                 var analyzer = new W_352141d3ad834b9f98bf3e2b971036de_W { W_2255f402b11548f2b5713f83a9a5123c_W = page.GetWebBrowser() };
                 Ui.AnswerDialogs(() => analyzer.Run(), dialog => Ui.Click(dialog, "キャンセル"));
-                Assert.False(analyzer.W_f76d32f06b5a4fbc80948ab2b798999e_W);
+                Assert.False(analyzer.IsOK);
                 Assert.True(analyzer.W_347ce674750744b9883670c372c472ba_W.W_a7f7ada01e094a24b57e8d1a6eed4365_WCount < 3000);
             }
             finally

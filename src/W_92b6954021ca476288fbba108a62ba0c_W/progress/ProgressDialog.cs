@@ -8,14 +8,14 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W.progress
     /// Progress dialog: runs its job when shown and closes when the job finishes. The cancel button
     /// sets DialogResult.Cancel, which the job checks as it goes.
     /// </summary>
-    public class W_9be2160e797441a2916578b394bafdd6_W : Form
+    public class ProgressDialog : Form
     {
         private readonly Label lblTitle = new Label();
         private readonly Label lblContent = new Label();
         private readonly ProgressBar prgValue = new ProgressBar();
         private readonly Button btnCancel = new Button();
 
-        public W_9be2160e797441a2916578b394bafdd6_W()
+        public ProgressDialog()
         {
             Text = "処理中";
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -33,18 +33,18 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W.progress
             btnCancel.SetBounds(268, 84, 80, 26);
             btnCancel.Click += delegate { DialogResult = DialogResult.Cancel; };
             Controls.AddRange(new Control[] { lblTitle, lblContent, prgValue, btnCancel });
-            Shown += delegate { W_69c581941a9e42708523077f779c905d_WObj.Execute(); };
+            Shown += delegate { Job.Execute(); };
         }
 
         /// <summary>
         /// The job run when the dialog is shown.
         /// </summary>
-        public W_69c581941a9e42708523077f779c905d_W W_69c581941a9e42708523077f779c905d_WObj { get; set; }
+        public IProgressJob Job { get; set; }
 
         /// <summary>
         /// Sets the bar's position; a value outside 0 to the maximum throws.
         /// </summary>
-        public void W_c782ddf77dc340d9bbd8533e2d853215_W(int val)
+        public void SetValue(int val)
         {
             prgValue.Value = val;
         }
@@ -52,7 +52,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W.progress
         /// <summary>
         /// The bar's maximum.
         /// </summary>
-        public int W_e19b45b62ef94620a65b799966b4f6b4_W()
+        public int GetMaximum()
         {
             return prgValue.Maximum;
         }
@@ -65,7 +65,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W.progress
         /// <summary>
         /// Sets the content line under the title.
         /// </summary>
-        public void W_3ed91a2355164974ba3e44c64c1ae677_W(string content)
+        public void SetContent(string content)
         {
             lblContent.Text = content;
         }
@@ -73,7 +73,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W.progress
         /// <summary>
         /// Enables or disables the cancel button.
         /// </summary>
-        public void W_20b0cc93258141a592f538cb03a599ba_W(bool enabled)
+        public void SetCancelEnabled(bool enabled)
         {
             btnCancel.Enabled = enabled;
         }
@@ -81,7 +81,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W.progress
         /// <summary>
         /// The job has finished: closes the dialog, keeping a cancel the user gave.
         /// </summary>
-        public void W_f241c05da2754bf7af85fa268cc33113_W()
+        public void Finish()
         {
             if (DialogResult == DialogResult.None)
             {

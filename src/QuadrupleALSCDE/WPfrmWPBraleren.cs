@@ -16,7 +16,7 @@ using GWPString = W_92b6954021ca476288fbba108a62ba0c_W.GWPString;
 using WPDocumentTitleChangeEventArgs = W_92b6954021ca476288fbba108a62ba0c_W.W_6d63ee3ca5524fc2ac5e2c16dfcccda3_W;
 using WPfrmWPBralerenTab = W_92b6954021ca476288fbba108a62ba0c_W.WPW_cc872f66fefb4accaf11e176d41691d9_WTab;
 using WPFrmTest = WPBraleren.WPFrmTest;
-using WPSeoAnalyzer = W_92b6954021ca476288fbba108a62ba0c_W.W_352141d3ad834b9f98bf3e2b971036de_W;
+using WPSeoAnalyzer = W_92b6954021ca476288fbba108a62ba0c_W.WPSeoAnalyzer;
 
 namespace QuadrupleALSCDE {
 /// <summary>
@@ -2379,11 +2379,11 @@ namespace QuadrupleALSCDE {
 		{
 			if (wbMain.ReadyState == WebBrowserReadyState.Complete) {
 				WPSeoAnalyzer objAnalyzer = new WPSeoAnalyzer();
-				objAnalyzer.W_2255f402b11548f2b5713f83a9a5123c_W = wbMain;
+				objAnalyzer.WebBrowser = wbMain;
 				objAnalyzer.Run();
 				if (objAnalyzer.IsOK) {
 					string strResultPath = GWPPath.GetAnalysisFilePath();
-					JALVEVIABraleren.form.GSCFile.WriteText(strResultPath, objAnalyzer.W_347ce674750744b9883670c372c472ba_W.ToString(), FileMode.Create);
+					JALVEVIABraleren.form.GSCFile.WriteText(strResultPath, objAnalyzer.Result.ToString(), FileMode.Create);
 					WebTabControlWindow.FrmBackURL(strResultPath);
 				}
 			} else {

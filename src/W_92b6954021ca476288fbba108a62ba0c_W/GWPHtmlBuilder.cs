@@ -3,7 +3,7 @@ using System.Text;
 namespace W_92b6954021ca476288fbba108a62ba0c_W
 {
     /// <summary>
-    /// Builds an HTML document piece by piece; W_c19361d162b34887b2e8752c4b47b383_W returns what
+    /// Builds an HTML document piece by piece; GetHtml returns what
     /// has been built and starts afresh. Texts are written as given, so callers encode page text.
     /// </summary>
     public sealed class GWPHtmlBuilder
@@ -13,7 +13,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// <summary>
         /// Document start: the title, and a style sheet and a script when they are not empty.
         /// </summary>
-        public static void W_720b4f6bbebe4cfe8c5cea6e481a6f22_W(string title, string style, string script)
+        public static void HtmlStart(string title, string style, string script)
         {
             html.Append("<!DOCTYPE html>\r\n<html><head><meta charset=\"utf-8\"/><title>" + title + "</title>");
             html.Append("<style>body{font-family:sans-serif;font-size:12px;} th{background:#dde;text-align:left;} td.title{width:120px;background:#eee;vertical-align:top;}" + style + "</style>");
@@ -27,7 +27,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// <summary>
         /// Vertical space of the given height in pixels.
         /// </summary>
-        public static void W_825a06192a8e4059bfdf646635bfa254_W(int height)
+        public static void Spacer(int height)
         {
             html.Append("<div style=\"height:" + height + "px;\"></div>\r\n");
         }
@@ -35,7 +35,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// <summary>
         /// The title heading.
         /// </summary>
-        public static void W_81f3e77e9888421ba0dc48e2e0432607_W(string title)
+        public static void Title(string title)
         {
             html.Append("<h1>" + title + "</h1>\r\n");
         }
@@ -43,15 +43,15 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// <summary>
         /// Table start, full width.
         /// </summary>
-        public static void W_9f67aaefd0da4425bfd3a0caacad9519_WStartTag(int cellpadding, int border)
+        public static void TableStartTag(int cellpadding, int border)
         {
-            W_9f67aaefd0da4425bfd3a0caacad9519_WStartTag(cellpadding, border, "100%");
+            TableStartTag(cellpadding, border, "100%");
         }
 
         /// <summary>
         /// Table start; an empty width leaves the table its natural width.
         /// </summary>
-        public static void W_9f67aaefd0da4425bfd3a0caacad9519_WStartTag(int cellpadding, int border, string width)
+        public static void TableStartTag(int cellpadding, int border, string width)
         {
             html.Append("<table cellpadding=\"" + cellpadding + "\" cellspacing=\"0\" border=\"" + border + "\"");
             if (!GWPString.IsNullOrEmpty(width))
@@ -64,32 +64,32 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// <summary>
         /// A header row whose one cell spans the given number of columns.
         /// </summary>
-        public static void W_9f67aaefd0da4425bfd3a0caacad9519_WHeader(string text, int colspan)
+        public static void TableHeader(string text, int colspan)
         {
             html.Append("<tr><th colspan=\"" + colspan + "\">" + text + "</th></tr>\r\n");
         }
 
-        public static void W_9f67aaefd0da4425bfd3a0caacad9519_WStartTR()
+        public static void TableStartTR()
         {
             html.Append("<tr>");
         }
 
-        public static void W_9f67aaefd0da4425bfd3a0caacad9519_WTDTitle(string text)
+        public static void TableTDTitle(string text)
         {
             html.Append("<td class=\"title\">" + text + "</td>");
         }
 
-        public static void W_9f67aaefd0da4425bfd3a0caacad9519_WTDContent(string text)
+        public static void TableTDContent(string text)
         {
             html.Append("<td class=\"content\">" + text + "</td>");
         }
 
-        public static void W_9f67aaefd0da4425bfd3a0caacad9519_WEndTR()
+        public static void TableEndTR()
         {
             html.Append("</tr>\r\n");
         }
 
-        public static void W_9f67aaefd0da4425bfd3a0caacad9519_WEndTag()
+        public static void TableEndTag()
         {
             html.Append("</table>\r\n");
         }
@@ -97,7 +97,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// <summary>
         /// Start of a box of the given height in pixels that scrolls what it holds.
         /// </summary>
-        public static void W_02b02454933f4dc399fc53dc6812b5fd_W(int height)
+        public static void ScrollStart(int height)
         {
             html.Append("<div style=\"height:" + height + "px;overflow:auto;\">\r\n");
         }
@@ -105,7 +105,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// <summary>
         /// End of the scroll box.
         /// </summary>
-        public static void W_12a404cba354477895b70e4ac9508d14_W()
+        public static void ScrollEnd()
         {
             html.Append("</div>\r\n");
         }
@@ -113,7 +113,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// <summary>
         /// Document end.
         /// </summary>
-        public static void W_04d6ca6c86644de589a6c8501a00c1d5_W()
+        public static void HtmlEnd()
         {
             html.Append("</body></html>\r\n");
         }
@@ -121,7 +121,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// <summary>
         /// Returns the HTML built so far and starts a new document.
         /// </summary>
-        public static string W_c19361d162b34887b2e8752c4b47b383_W()
+        public static string GetHtml()
         {
             string result = html.ToString();
             html = new StringBuilder();

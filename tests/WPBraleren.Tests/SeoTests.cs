@@ -59,27 +59,27 @@ namespace WPBraleren.Tests
             {
                 var page = Ui.Page(window);
                 Ui.Load(page, () => Ui.Enter(page, Ui.WritePage("shop.html", Site)));
-                var analyzer = new W_352141d3ad834b9f98bf3e2b971036de_W { W_2255f402b11548f2b5713f83a9a5123c_W = page.GetWebBrowser() };
+                var analyzer = new WPSeoAnalyzer { WebBrowser = page.GetWebBrowser() };
                 analyzer.Run();
                 Assert.True(analyzer.IsOK);
-                var result = analyzer.W_347ce674750744b9883670c372c472ba_W;
-                Assert.Equal("Shop <Best>", result.W_d9e87ba29e1f48a3ba37b44776e6602b_W);
-                Assert.Equal("tea, cups", result.W_5d9356eb27524e068844cf32a9dbd071_W);
-                Assert.Equal("Tea & cups", result.W_811e0d7c89294d11ae00e6fbdd2a8c54_W);
-                Assert.Equal(3, result.W_649e96bca80343fc9fb9204039f7ffb6_W);
-                Assert.Equal(3, result.W_bd1a89f9748441c8badcc6d3605a9fe7_W);
-                Assert.Equal(1, result.W_6ecb32d8ffaf4288b42fe803fe538eaa_W);
-                Assert.Equal(2, result.W_a93d73a585b04046b07574065c20f06b_W);
-                Assert.Equal(1, result.W_c0ef9d6f299446ff8b6857177b869439_W);
-                Assert.Equal(3, result.W_d4796246a08f4047994a723c6564ceb1_W);
-                Assert.Equal(new[] { "c.png", "big.png" }, result.W_70420ceeebe547c1890a4a0245ae6e0d_W);
-                Assert.Equal(new[] { "Cup", "Altなし" }, result.W_91ce7d32c23543039a4a9b79bf8efdfb_W);
-                Assert.Equal(350, result.W_dfd4325e17124bbcaba292b306267f1d_W[1].Width);
-                Assert.Equal(new[] { "Teapots", "[IMG]Cup" }, result.W_7ed136d5b8a742df830c6c45626e9094_W);
-                Assert.Equal(new[] { "http://127.0.0.1:1/a", "c.html" }, result.W_7ed136d5b8a742df830c6c45626e9094_WHref);
-                Assert.Equal(3, result.W_a7f7ada01e094a24b57e8d1a6eed4365_WCount);
-                Assert.Equal(2, result.W_6073967c264e442da0ae3d7d3f9d1d0b_W);
-                Assert.Equal(new[] { "show.swf", "clip.swf" }, result.W_61fcee7401a84d45a9f973bd1ecbc7fb_W);
+                var result = analyzer.Result;
+                Assert.Equal("Shop <Best>", result.SEO_Title);
+                Assert.Equal("tea, cups", result.SEO_MetaKeywords);
+                Assert.Equal("Tea & cups", result.SEO_MetaDescription);
+                Assert.Equal(3, result.SEO_KeywordCount);
+                Assert.Equal(3, result.SEO_AnchorCount);
+                Assert.Equal(1, result.SEO_TextAnchorCount);
+                Assert.Equal(2, result.SEO_EmptyAnchorCount);
+                Assert.Equal(1, result.SEO_ImageAnchorCount);
+                Assert.Equal(3, result.SEO_ImageCount);
+                Assert.Equal(new[] { "c.png", "big.png" }, result.SEO_ImageList);
+                Assert.Equal(new[] { "Cup", "Altなし" }, result.SEO_ImageAltList);
+                Assert.Equal(350, result.SEO_ImageSizeList[1].Width);
+                Assert.Equal(new[] { "Teapots", "[IMG]Cup" }, result.SEO_AnchorList);
+                Assert.Equal(new[] { "http://127.0.0.1:1/a", "c.html" }, result.SEO_AnchorHrefList);
+                Assert.Equal(3, result.SEO_HrefCount);
+                Assert.Equal(2, result.SEO_ObjectCount);
+                Assert.Equal(new[] { "show.swf", "clip.swf" }, result.SEO_ObjectList);
                 Assert.Equal(new[] { "file:///css/site.css" }, result.SEO_LinkList);
                 Assert.Equal(new[] { new Uri(page.GetTextURL().Replace("shop.html", "js/app.js")).AbsoluteUri }, result.SEO_ScriptList);
 
@@ -87,10 +87,10 @@ namespace WPBraleren.Tests
                 using (PageServer server = new PageServer(new Dictionary<string, string> { { "/", Site.Replace("<script>var x;</script>", "<script src=\"//cdn.example/lib.js\"></script>") } }))
                 {
                     Ui.Load(page, () => Ui.Enter(page, server.Root.Substring("http://".Length) + "?a=1"));
-                    analyzer = new W_352141d3ad834b9f98bf3e2b971036de_W { W_2255f402b11548f2b5713f83a9a5123c_W = page.GetWebBrowser() };
+                    analyzer = new WPSeoAnalyzer { WebBrowser = page.GetWebBrowser() };
                     analyzer.Run();
-                    Assert.Equal(new[] { server.Root + "css/site.css" }, analyzer.W_347ce674750744b9883670c372c472ba_W.SEO_LinkList);
-                    Assert.Equal(new[] { server.Root + "js/app.js", "http://cdn.example/lib.js" }, analyzer.W_347ce674750744b9883670c372c472ba_W.SEO_ScriptList);
+                    Assert.Equal(new[] { server.Root + "css/site.css" }, analyzer.Result.SEO_LinkList);
+                    Assert.Equal(new[] { server.Root + "js/app.js", "http://cdn.example/lib.js" }, analyzer.Result.SEO_ScriptList);
                 }
             }
             finally
@@ -102,11 +102,11 @@ namespace WPBraleren.Tests
         [Fact]
         public void ReportEncodesPageTextAndScrollsListsOfMoreThanAHundred()
         {
-            var result = new W_5c1381b875664a5db499eb58dc7410f0_W { W_d9e87ba29e1f48a3ba37b44776e6602b_W = "<script>x</script>" };
+            var result = new WPSeoResult { SEO_Title = "<script>x</script>" };
             for (int i = 0; i < 100; i++)
             {
-                result.W_7ed136d5b8a742df830c6c45626e9094_W.Add("link <" + i + ">");
-                result.W_7ed136d5b8a742df830c6c45626e9094_WHref.Add("p" + i + ".html?a=1&b=2");
+                result.SEO_AnchorList.Add("link <" + i + ">");
+                result.SEO_AnchorHrefList.Add("p" + i + ".html?a=1&b=2");
             }
             string html = result.ToString();
             Assert.DoesNotContain("<script>x", html);
@@ -115,8 +115,8 @@ namespace WPBraleren.Tests
             Assert.Contains("p0.html?a=1&amp;b=2", html);
             Assert.DoesNotContain("overflow:auto", html);
 
-            result.W_7ed136d5b8a742df830c6c45626e9094_W.Add("one more");
-            result.W_7ed136d5b8a742df830c6c45626e9094_WHref.Add("more.html");
+            result.SEO_AnchorList.Add("one more");
+            result.SEO_AnchorHrefList.Add("more.html");
             html = result.ToString();
             int box = html.IndexOf("overflow:auto", StringComparison.Ordinal);
             Assert.True(box > html.IndexOf("リンク分析", StringComparison.Ordinal));
@@ -138,10 +138,10 @@ namespace WPBraleren.Tests
                 var page = Ui.Page(window);
                 Assert.Equal(new[] { "解析ページ内は容ありません。" }, Ui.AnswerDialogs(() => page.EDIS_EventSoftModeChange(23)));
                 Ui.Load(page, () => Ui.Enter(page, Ui.WritePage("many.html", links.ToString())));
-                var analyzer = new W_352141d3ad834b9f98bf3e2b971036de_W { W_2255f402b11548f2b5713f83a9a5123c_W = page.GetWebBrowser() };
+                var analyzer = new WPSeoAnalyzer { WebBrowser = page.GetWebBrowser() };
                 Ui.AnswerDialogs(() => analyzer.Run(), dialog => Ui.Click(dialog, "キャンセル"));
                 Assert.False(analyzer.IsOK);
-                Assert.True(analyzer.W_347ce674750744b9883670c372c472ba_W.W_a7f7ada01e094a24b57e8d1a6eed4365_WCount < 3000);
+                Assert.True(analyzer.Result.SEO_HrefCount < 3000);
             }
             finally
             {

@@ -1,14 +1,13 @@
 using System;
 using System.Windows.Forms;
 using W_92b6954021ca476288fbba108a62ba0c_W.progress;
-using W_5c1381b875664a5db499eb58dc7410f0_W = W_92b6954021ca476288fbba108a62ba0c_W.W_5c1381b875664a5db499eb58dc7410f0_W;
 
 namespace W_92b6954021ca476288fbba108a62ba0c_W
 {
-    sealed class W_352141d3ad834b9f98bf3e2b971036de_W : ProgressJob
+    sealed class WPSeoAnalyzer : ProgressJob
     {
 
-		public WebBrowser  W_2255f402b11548f2b5713f83a9a5123c_W;
+		public WebBrowser  WebBrowser;
 
 		public override void Execute()
 		{
@@ -18,18 +17,18 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 				SetTitle("ページ分析中…");
 
-				W_347ce674750744b9883670c372c472ba_W.W_d9e87ba29e1f48a3ba37b44776e6602b_W=W_2255f402b11548f2b5713f83a9a5123c_W.Document.Title;
+				Result.SEO_Title=WebBrowser.Document.Title;
 
 				
-				HtmlElementCollection items=W_2255f402b11548f2b5713f83a9a5123c_W.Document.GetElementsByTagName("A");
-				HtmlElementCollection METAitems=W_2255f402b11548f2b5713f83a9a5123c_W.Document.GetElementsByTagName("META");
+				HtmlElementCollection items=WebBrowser.Document.GetElementsByTagName("A");
+				HtmlElementCollection METAitems=WebBrowser.Document.GetElementsByTagName("META");
 
-				HtmlElementCollection images=W_2255f402b11548f2b5713f83a9a5123c_W.Document.GetElementsByTagName("IMG");
-				HtmlElementCollection objectitems=W_2255f402b11548f2b5713f83a9a5123c_W.Document.GetElementsByTagName("OBJECT");
-				HtmlElementCollection embedobjectitems=W_2255f402b11548f2b5713f83a9a5123c_W.Document.GetElementsByTagName("EMBED");
+				HtmlElementCollection images=WebBrowser.Document.GetElementsByTagName("IMG");
+				HtmlElementCollection objectitems=WebBrowser.Document.GetElementsByTagName("OBJECT");
+				HtmlElementCollection embedobjectitems=WebBrowser.Document.GetElementsByTagName("EMBED");
 
-				HtmlElementCollection Linkitems=W_2255f402b11548f2b5713f83a9a5123c_W.Document.GetElementsByTagName("LINK");
-				HtmlElementCollection Scriptitems=W_2255f402b11548f2b5713f83a9a5123c_W.Document.GetElementsByTagName("SCRIPT");
+				HtmlElementCollection Linkitems=WebBrowser.Document.GetElementsByTagName("LINK");
+				HtmlElementCollection Scriptitems=WebBrowser.Document.GetElementsByTagName("SCRIPT");
 
 
 				
@@ -37,7 +36,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 				// The total counts every element of the document plus each tag collection again,
 				// because the later loops visit those elements a second time; each visit advances
 				// progress by one step.
-				Decimal decCount=W_2255f402b11548f2b5713f83a9a5123c_W.Document.All.Count 
+				Decimal decCount=WebBrowser.Document.All.Count 
 					+ objectitems.Count  
 					+ embedobjectitems.Count  
 					+ items.Count  
@@ -99,10 +98,10 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					{
 
 						case "KEYWORDS":
-							W_347ce674750744b9883670c372c472ba_W.W_5d9356eb27524e068844cf32a9dbd071_W = element.GetAttribute( "content");
+							Result.SEO_MetaKeywords = element.GetAttribute( "content");
 							break;
 						case "DESCRIPTION":
-							W_347ce674750744b9883670c372c472ba_W.W_811e0d7c89294d11ae00e6fbdd2a8c54_W = element.GetAttribute( "content");
+							Result.SEO_MetaDescription = element.GetAttribute( "content");
 							break;
 
 					}
@@ -115,7 +114,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 				}
 
-				foreach(HtmlElement element in W_2255f402b11548f2b5713f83a9a5123c_W.Document.All)
+				foreach(HtmlElement element in WebBrowser.Document.All)
 				{
 					decCountCTL+=dstep;
 					try
@@ -142,7 +141,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 						case "I":
 						case "EM":
 							
-							W_347ce674750744b9883670c372c472ba_W.W_649e96bca80343fc9fb9204039f7ffb6_W++;
+							Result.SEO_KeywordCount++;
 
 							if(!GWPString.IsNullOrEmpty(element.InnerText))
 							{
@@ -154,11 +153,11 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 									// with "..." so list entries stay short.
 									if(GWPString.GetStringByteCount(strLineBuff)>38)
 									{
-										W_347ce674750744b9883670c372c472ba_W.W_11812dd954b3498cb1ff9a7a0b26b8f7_W.Add(GWPString.SubstringByte(strLineBuff,0 , 38) + "...");
+										Result.SEO_KeywordList.Add(GWPString.SubstringByte(strLineBuff,0 , 38) + "...");
 									}
 									else
 									{
-										W_347ce674750744b9883670c372c472ba_W.W_11812dd954b3498cb1ff9a7a0b26b8f7_W.Add(strLineBuff);
+										Result.SEO_KeywordList.Add(strLineBuff);
 									}
 								}
 							}
@@ -175,7 +174,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 				}
 
 				#region Anchor分析
-				W_347ce674750744b9883670c372c472ba_W.W_bd1a89f9748441c8badcc6d3605a9fe7_W=items.Count;
+				Result.SEO_AnchorCount=items.Count;
 				foreach (HtmlElement element in items)
 		   {
                 string LINK_TEXT = "";
@@ -193,23 +192,23 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		       // second kind is a candidate below.
 		       if(GWPString.IsNullOrEmpty(element.InnerText))
 		       {
-					W_347ce674750744b9883670c372c472ba_W.W_a93d73a585b04046b07574065c20f06b_W++;
+					Result.SEO_EmptyAnchorCount++;
 		       }
 		       else
 		       {
-					W_347ce674750744b9883670c372c472ba_W.W_6ecb32d8ffaf4288b42fe803fe538eaa_W++;
+					Result.SEO_TextAnchorCount++;
 					LINK_TEXT=element.InnerText;
 		       }
 		       // Link text is stored once per distinct text, and its href is added at the same
 		       // time so both lists keep the same index.
-		       if(!GWPString.IsNullOrEmpty(LINK_TEXT) && W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_W.FindIndex(item => item == LINK_TEXT) ==  -1)
+		       if(!GWPString.IsNullOrEmpty(LINK_TEXT) && Result.SEO_AnchorList.FindIndex(item => item == LINK_TEXT) ==  -1)
 		       {
-		           if (W_347ce674750744b9883670c372c472ba_W.W_11812dd954b3498cb1ff9a7a0b26b8f7_W.FindIndex(item => item == LINK_TEXT) ==  -1)
+		           if (Result.SEO_KeywordList.FindIndex(item => item == LINK_TEXT) ==  -1)
 		           {
-		               W_347ce674750744b9883670c372c472ba_W.W_11812dd954b3498cb1ff9a7a0b26b8f7_W.Add(LINK_TEXT);
+		               Result.SEO_KeywordList.Add(LINK_TEXT);
 		           }
-		           W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_W.Add(LINK_TEXT);
-		           W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_WHref.Add(strHref);
+		           Result.SEO_AnchorList.Add(LINK_TEXT);
+		           Result.SEO_AnchorHrefList.Add(strHref);
 		       }
 
 		       // Reset so that the image check below only picks up an image inside this anchor;
@@ -219,7 +218,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					{
 						if (_Img.TagName.Trim().ToUpper()=="IMG")
 						{
-                         W_347ce674750744b9883670c372c472ba_W.W_c0ef9d6f299446ff8b6857177b869439_W++;
+                         Result.SEO_ImageAnchorCount++;
                          if (!GWPString.IsNullOrEmpty(_Img.GetAttribute("src")))
                              {
                               if (GWPString.IsNullOrEmpty(_Img.GetAttribute("alt")))
@@ -234,18 +233,18 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 						}
 					}
 
-               if (!GWPString.IsNullOrEmpty(LINK_TEXT) && W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_W.FindIndex(item => item == LINK_TEXT) ==  -1)
+               if (!GWPString.IsNullOrEmpty(LINK_TEXT) && Result.SEO_AnchorList.FindIndex(item => item == LINK_TEXT) ==  -1)
 		       {
-		           W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_W.Add(LINK_TEXT);
-		           W_347ce674750744b9883670c372c472ba_W.W_7ed136d5b8a742df830c6c45626e9094_WHref.Add(strHref);
+		           Result.SEO_AnchorList.Add(LINK_TEXT);
+		           Result.SEO_AnchorHrefList.Add(strHref);
 		       }
 
 		       // Each distinct href is stored once, and its counter only grows when a new one is
 		       // added.
-		       if (!GWPString.IsNullOrEmpty(strHref) && W_347ce674750744b9883670c372c472ba_W.W_a7f7ada01e094a24b57e8d1a6eed4365_W.FindIndex(item => item == strHref) ==  -1)
+		       if (!GWPString.IsNullOrEmpty(strHref) && Result.SEO_HrefList.FindIndex(item => item == strHref) ==  -1)
                    {
-                       W_347ce674750744b9883670c372c472ba_W.W_a7f7ada01e094a24b57e8d1a6eed4365_W.Add(strHref);
-		               W_347ce674750744b9883670c372c472ba_W.W_a7f7ada01e094a24b57e8d1a6eed4365_WCount++;
+                       Result.SEO_HrefList.Add(strHref);
+		               Result.SEO_HrefCount++;
                    }
 
                if(progressDialog.DialogResult==DialogResult.Cancel)
@@ -255,7 +254,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 		   }
 
-				W_347ce674750744b9883670c372c472ba_W.W_d4796246a08f4047994a723c6564ceb1_W =images.Count;
+				Result.SEO_ImageCount =images.Count;
 
 				foreach (HtmlElement element in images)
 				{
@@ -274,19 +273,19 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 					{
 						// Images are deduplicated by src; alt text and position are added only
 						// with a new src, keeping the three lists aligned by index.
-						if(W_347ce674750744b9883670c372c472ba_W.W_70420ceeebe547c1890a4a0245ae6e0d_W.FindIndex(item => item == strSrc) ==  -1)
+						if(Result.SEO_ImageList.FindIndex(item => item == strSrc) ==  -1)
 						{
-							W_347ce674750744b9883670c372c472ba_W.W_70420ceeebe547c1890a4a0245ae6e0d_W.Add(strSrc);
+							Result.SEO_ImageList.Add(strSrc);
 							if(GWPString.IsNullOrEmpty(strAlt))
 							{
-								W_347ce674750744b9883670c372c472ba_W.W_91ce7d32c23543039a4a9b79bf8efdfb_W.Add("Altなし");
+								Result.SEO_ImageAltList.Add("Altなし");
 							}
 							else
 							{
-								W_347ce674750744b9883670c372c472ba_W.W_91ce7d32c23543039a4a9b79bf8efdfb_W.Add(strAlt);
+								Result.SEO_ImageAltList.Add(strAlt);
 							}
 
-							W_347ce674750744b9883670c372c472ba_W.W_dfd4325e17124bbcaba292b306267f1d_W.Add(element.ScrollRectangle);
+							Result.SEO_ImageSizeList.Add(element.ScrollRectangle);
 						}
 					}
 				
@@ -301,7 +300,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 				#region OBJECT分析
 				// This total counts every OBJECT and EMBED tag, including those with no source or
 				// a duplicate source.
-				W_347ce674750744b9883670c372c472ba_W.W_6073967c264e442da0ae3d7d3f9d1d0b_W=objectitems.Count + embedobjectitems.Count;
+				Result.SEO_ObjectCount=objectitems.Count + embedobjectitems.Count;
 
 				foreach (HtmlElement element in objectitems)
 				{
@@ -417,9 +416,9 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
             if (!GWPString.IsNullOrEmpty(strSrc))
             {
-                if (W_347ce674750744b9883670c372c472ba_W.W_61fcee7401a84d45a9f973bd1ecbc7fb_W.FindIndex(item => item == (strSrc.Trim())) == -1)
+                if (Result.SEO_ObjectList.FindIndex(item => item == (strSrc.Trim())) == -1)
                 {
-                    W_347ce674750744b9883670c372c472ba_W.W_61fcee7401a84d45a9f973bd1ecbc7fb_W.Add(strSrc.Trim());
+                    Result.SEO_ObjectList.Add(strSrc.Trim());
                     return;
                 }
             }
@@ -434,9 +433,9 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 		               if (strSrc.Trim().ToUpper().EndsWith(".SWF"))
 		               {
-                           if (W_347ce674750744b9883670c372c472ba_W.W_61fcee7401a84d45a9f973bd1ecbc7fb_W.FindIndex(item => item == (strSrc.Trim())) == -1)
+                           if (Result.SEO_ObjectList.FindIndex(item => item == (strSrc.Trim())) == -1)
 		                   {
-		                       W_347ce674750744b9883670c372c472ba_W.W_61fcee7401a84d45a9f973bd1ecbc7fb_W.Add(strSrc.Trim());
+		                       Result.SEO_ObjectList.Add(strSrc.Trim());
 		                       break;
 		                   }
 		               }
@@ -503,9 +502,9 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 			if(!GWPString.IsNullOrEmpty(strHref))
 			{
-				if(W_347ce674750744b9883670c372c472ba_W.SEO_LinkList.FindIndex(item => item == (strHref.Trim())) ==  -1)
+				if(Result.SEO_LinkList.FindIndex(item => item == (strHref.Trim())) ==  -1)
 				{
-					W_347ce674750744b9883670c372c472ba_W.SEO_LinkList.Add(strHref.Trim());
+					Result.SEO_LinkList.Add(strHref.Trim());
 				}
 			}
 		}
@@ -520,15 +519,15 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 			if(!GWPString.IsNullOrEmpty(strScriptSrc))
 			{
-				if(W_347ce674750744b9883670c372c472ba_W.SEO_ScriptList.FindIndex(item => item == (strScriptSrc.Trim())) ==  -1)
+				if(Result.SEO_ScriptList.FindIndex(item => item == (strScriptSrc.Trim())) ==  -1)
 				{
-					W_347ce674750744b9883670c372c472ba_W.SEO_ScriptList.Add(strScriptSrc.Trim());
+					Result.SEO_ScriptList.Add(strScriptSrc.Trim());
 				}
 			}
 		}
 
 
-		public W_5c1381b875664a5db499eb58dc7410f0_W W_347ce674750744b9883670c372c472ba_W = new W_5c1381b875664a5db499eb58dc7410f0_W();
+		public WPSeoResult Result = new WPSeoResult();
 
 	}
 

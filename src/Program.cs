@@ -12,7 +12,7 @@ namespace WPBraleren
         static void Main()
         {
             new JALVEVIABraleren.form.UpdateChecker().StartCheck();
-            Application.Run(new W_92b6954021ca476288fbba108a62ba0c_W.WPW_cc872f66fefb4accaf11e176d41691d9_WTab());
+            Application.Run(new W_92b6954021ca476288fbba108a62ba0c_W.WPfrmWPBralerenTab());
         }
     }
 }

@@ -13,8 +13,8 @@ using DVASPECT = System.Runtime.InteropServices.ComTypes.DVASPECT;
 using GWPConst = WPBraleren.GWPConst;
 using GWPPath = WPBraleren.GWPPath;
 using GWPString = W_92b6954021ca476288fbba108a62ba0c_W.GWPString;
-using WPDocumentTitleChangeEventArgs = W_92b6954021ca476288fbba108a62ba0c_W.W_6d63ee3ca5524fc2ac5e2c16dfcccda3_W;
-using WPfrmWPBralerenTab = W_92b6954021ca476288fbba108a62ba0c_W.WPW_cc872f66fefb4accaf11e176d41691d9_WTab;
+using WPDocumentTitleChangeEventArgs = W_92b6954021ca476288fbba108a62ba0c_W.WPDocumentTitleChangeEventArgs;
+using WPfrmWPBralerenTab = W_92b6954021ca476288fbba108a62ba0c_W.WPfrmWPBralerenTab;
 using WPFrmTest = WPBraleren.WPFrmTest;
 using WPSeoAnalyzer = W_92b6954021ca476288fbba108a62ba0c_W.WPSeoAnalyzer;
 

@@ -5,7 +5,7 @@ using JALVEVIABraleren.form;
 namespace W_92b6954021ca476288fbba108a62ba0c_W
 {
     /// <summary>HTMLプレビュー</summary>
-    public partial class WPWHtmlPreview : SCW_07be7ed7945b4c9ba86be2aade322417_W
+    public partial class WPWHtmlPreview : SCWindowBase
     {
         /// <summary>表示URL</summary>
         string previewUrl = "";
@@ -73,7 +73,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         #region フォームイベント
         private void WPWHtmlPreview_Load(object sender, EventArgs e)
         {
-            W_2883e9e4228b49b8bf701b4e461bbbd7_W(0);
+            RunCommand(0);
         }
 
         private void WPWHtmlPreview_Deactivate(object sender, EventArgs e)
@@ -121,7 +121,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
         private void webBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            W_2883e9e4228b49b8bf701b4e461bbbd7_W(1);
+            RunCommand(1);
         }
 
         #endregion

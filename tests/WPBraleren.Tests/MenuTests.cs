@@ -28,7 +28,7 @@ namespace WPBraleren.Tests
                 ListBox entries = Ui.Get<ListBox>(navigator, "lstEntries");
                 entries.SelectedIndex = 0;
                 Ui.Call(entries, "OnDoubleClick", EventArgs.Empty);
-                Assert.Equal(2, Ui.Get<Crownwood.Magic.Controls.TabControl>(window, "W_4ded5c833b8246059fe3dc8fd32f5983_W").TabPages.Count);
+                Assert.Equal(2, Ui.Get<Crownwood.Magic.Controls.TabControl>(window, "tabControl").TabPages.Count);
                 var opened = Ui.Page(window);
                 Assert.NotSame(page, opened);
                 Ui.Pump(() => opened.GetWebBrowser().ReadyState == WebBrowserReadyState.Complete && opened.GetTextURL() == kept);

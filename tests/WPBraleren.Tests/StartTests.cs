@@ -22,14 +22,14 @@ namespace WPBraleren.Tests
                 Thread program = new Thread(() => typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
                 program.SetApartmentState(ApartmentState.STA);
                 program.Start();
-                WPW_cc872f66fefb4accaf11e176d41691d9_WTab window = null;
+                WPfrmWPBralerenTab window = null;
                 try
                 {
-                    Ui.Pump(() => (window = Application.OpenForms.OfType<WPW_cc872f66fefb4accaf11e176d41691d9_WTab>().FirstOrDefault()) != null
+                    Ui.Pump(() => (window = Application.OpenForms.OfType<WPfrmWPBralerenTab>().FirstOrDefault()) != null
                         && window.SelectedTab != null && window.SelectedTab.Control.Visible);
                     Ui.Pump(() => server.WasAsked("/ver.php?ver=1.0"));
                     Assert.Equal("Web印刷ブラウザーWPBraleren", window.Text);
-                    Assert.Equal(1, Ui.Get<Crownwood.Magic.Controls.TabControl>(window, "W_4ded5c833b8246059fe3dc8fd32f5983_W").TabPages.Count);
+                    Assert.Equal(1, Ui.Get<Crownwood.Magic.Controls.TabControl>(window, "tabControl").TabPages.Count);
                     var page = Ui.Page(window);
                     Assert.Same(window, page.WebTabControlWindow);
                     Assert.Same(window.SelectedTab, page.HostTabPage);

@@ -12,7 +12,7 @@ namespace WPBraleren.Tests
     {
         static Crownwood.Magic.Controls.TabControl Tabs(Form window)
         {
-            return Ui.Get<Crownwood.Magic.Controls.TabControl>(window, "W_4ded5c833b8246059fe3dc8fd32f5983_W");
+            return Ui.Get<Crownwood.Magic.Controls.TabControl>(window, "tabControl");
         }
 
         static void Key(QuadrupleALSCDE.WPfrmWPBraleren page, Keys keys)
@@ -33,8 +33,8 @@ namespace WPBraleren.Tests
                 Assert.Equal(4, tabs.TabPages.Count);
                 Assert.Equal(3, tabs.SelectedIndex);
                 Key(Ui.Page(window), Keys.F4);
-                Ui.Call(window, "WPW_cc872f66fefb4accaf11e176d41691d9_WTab_DoubleClickTab", tabs, tabs.SelectedTab);
-                Ui.Call(window, "W_4ded5c833b8246059fe3dc8fd32f5983_W_ClosePressed", tabs, EventArgs.Empty);
+                Ui.Call(window, "WPfrmWPBralerenTab_DoubleClickTab", tabs, tabs.SelectedTab);
+                Ui.Call(window, "tabControl_ClosePressed", tabs, EventArgs.Empty);
                 Assert.Equal(1, tabs.TabPages.Count);
                 Ui.Call(window, "mnuClose_Click", null, null);
                 Assert.Equal(1, tabs.TabPages.Count);
@@ -64,7 +64,7 @@ namespace WPBraleren.Tests
                 Ui.Call(window, "mnuToRight_Click", null, null);
                 Assert.Equal(2, tabs.SelectedIndex);
                 // Ctrl+Tab moves right and Ctrl+Shift+Tab left, from the tab window, the URL box and the browser.
-                Ui.Call(window, "WPW_cc872f66fefb4accaf11e176d41691d9_WTab_KeyDown", window, new KeyEventArgs(Keys.Control | Keys.Tab));
+                Ui.Call(window, "WPfrmWPBralerenTab_KeyDown", window, new KeyEventArgs(Keys.Control | Keys.Tab));
                 Assert.Equal(0, tabs.SelectedIndex);
                 Ui.Call(Ui.Page(window), "txtWPURL_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.Tab));
                 Assert.Equal(2, tabs.SelectedIndex);

@@ -102,7 +102,7 @@ namespace WPBraleren.Tests
         /// <summary>
         /// The window's current page with a small page loaded into it.
         /// </summary>
-        public static WPfrmWPBraleren LoadedPage(WPW_cc872f66fefb4accaf11e176d41691d9_WTab window)
+        public static WPfrmWPBraleren LoadedPage(WPfrmWPBralerenTab window)
         {
             WPfrmWPBraleren page = Page(window);
             Load(page, () => Enter(page, WritePage("loaded.html", "<html><head><title>Loaded</title></head><body style=\"margin:3px\">text</body></html>")));
@@ -162,15 +162,15 @@ namespace WPBraleren.Tests
         /// <summary>
         /// The tabbed main window as Program.Main opens it, with its first tab loaded.
         /// </summary>
-        public static WPW_cc872f66fefb4accaf11e176d41691d9_WTab StartMainWindow()
+        public static WPfrmWPBralerenTab StartMainWindow()
         {
-            WPW_cc872f66fefb4accaf11e176d41691d9_WTab window = new WPW_cc872f66fefb4accaf11e176d41691d9_WTab();
+            WPfrmWPBralerenTab window = new WPfrmWPBralerenTab();
             window.Show();
             Pump(() => window.SelectedTab != null && window.SelectedTab.Control.Visible);
             return window;
         }
 
-        public static WPfrmWPBraleren Page(WPW_cc872f66fefb4accaf11e176d41691d9_WTab window)
+        public static WPfrmWPBraleren Page(WPfrmWPBralerenTab window)
         {
             return (WPfrmWPBraleren)window.SelectedTab.Control;
         }

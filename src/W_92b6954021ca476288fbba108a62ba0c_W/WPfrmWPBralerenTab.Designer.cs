@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 namespace W_92b6954021ca476288fbba108a62ba0c_W
 {
-	public partial class WPW_cc872f66fefb4accaf11e176d41691d9_WTab : JALVEVIABraleren.form.SCW_07be7ed7945b4c9ba86be2aade322417_W
+	public partial class WPfrmWPBralerenTab : JALVEVIABraleren.form.SCWindowBase
 	{
 		// Form はコンポーネントの一覧に後処理を実行するために dispose をオーバーライドします。
 		[System.Diagnostics.DebuggerNonUserCode()]
@@ -23,8 +23,8 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WPW_cc872f66fefb4accaf11e176d41691d9_WTab));
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W = new Crownwood.Magic.Controls.TabControl();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WPfrmWPBralerenTab));
+			this.tabControl = new Crownwood.Magic.Controls.TabControl();
 			this.CtxTabMnu = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.mnuNewWindow = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuToLeft = new System.Windows.Forms.ToolStripMenuItem();
@@ -43,26 +43,26 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 			this.MainMenuObj.SuspendLayout();
 			this.SuspendLayout();
 			//
-			//W_4ded5c833b8246059fe3dc8fd32f5983_W
+			//tabControl
 			//
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.Appearance = Crownwood.Magic.Controls.TabControl.VisualAppearance.MultiDocument;
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.AutoSize = true;
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.ContextMenuStrip = CtxTabMnu;
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.HideTabsMode = Crownwood.Magic.Controls.TabControl.HideTabsModes.ShowAlways;
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.IDEPixelBorder = false;
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.ImageList = this.WPImgLst;
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.Location = new System.Drawing.Point(0, 0);
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.Name = "W_4ded5c833b8246059fe3dc8fd32f5983_W";
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.PositionTop = false;
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.Size = new System.Drawing.Size(794, 575);
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.TabIndex = 1;
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectionChanged += new EventHandler(this.W_4ded5c833b8246059fe3dc8fd32f5983_W_SelectionChanged);
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.DoubleClick += new EventHandler(this.WPW_cc872f66fefb4accaf11e176d41691d9_WTab_DoubleClick);
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.ClosePressed += new EventHandler(this.W_4ded5c833b8246059fe3dc8fd32f5983_W_ClosePressed);
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.DoubleClickTab += new Crownwood.Magic.Controls.TabControl.DoubleClickTabHandler(this.WPW_cc872f66fefb4accaf11e176d41691d9_WTab_DoubleClickTab);
-			this.W_4ded5c833b8246059fe3dc8fd32f5983_W.KeyDown += new System.Windows.Forms.KeyEventHandler(this.W_4ded5c833b8246059fe3dc8fd32f5983_W_KeyDown);
+			this.tabControl.Appearance = Crownwood.Magic.Controls.TabControl.VisualAppearance.MultiDocument;
+			this.tabControl.AutoSize = true;
+			this.tabControl.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+			this.tabControl.ContextMenuStrip = CtxTabMnu;
+			this.tabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabControl.HideTabsMode = Crownwood.Magic.Controls.TabControl.HideTabsModes.ShowAlways;
+			this.tabControl.IDEPixelBorder = false;
+			this.tabControl.ImageList = this.WPImgLst;
+			this.tabControl.Location = new System.Drawing.Point(0, 0);
+			this.tabControl.Name = "tabControl";
+			this.tabControl.PositionTop = false;
+			this.tabControl.Size = new System.Drawing.Size(794, 575);
+			this.tabControl.TabIndex = 1;
+			this.tabControl.SelectionChanged += new EventHandler(this.tabControl_SelectionChanged);
+			this.tabControl.DoubleClick += new EventHandler(this.WPfrmWPBralerenTab_DoubleClick);
+			this.tabControl.ClosePressed += new EventHandler(this.tabControl_ClosePressed);
+			this.tabControl.DoubleClickTab += new Crownwood.Magic.Controls.TabControl.DoubleClickTabHandler(this.WPfrmWPBralerenTab_DoubleClickTab);
+			this.tabControl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tabControl_KeyDown);
 			//
 			//CtxTabMnu
 			//
@@ -190,23 +190,23 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 			this.f12ToolStripMenuItem.Text = "F12";
 			this.f12ToolStripMenuItem.Click += new EventHandler(this.f12ToolStripMenuItem_Click);
 			//
-			//WPW_cc872f66fefb4accaf11e176d41691d9_WTab
+			//WPfrmWPBralerenTab
 			//
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6.0f, 12.0f);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(794, 575);
 			this.Controls.Add(this.MainMenuObj);
-			this.Controls.Add(this.W_4ded5c833b8246059fe3dc8fd32f5983_W);
+			this.Controls.Add(this.tabControl);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
 			this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
 			this.KeyPreview = false;
-			this.Name = "WPW_cc872f66fefb4accaf11e176d41691d9_WTab";
+			this.Name = "WPfrmWPBralerenTab";
 			this.ShowInTaskbar = true;
 			this.Text = "Web印刷ブラウザーWPBraleren";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-			this.Load += new System.EventHandler(this.WPW_cc872f66fefb4accaf11e176d41691d9_WTab_Load);
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WPW_cc872f66fefb4accaf11e176d41691d9_WTab_FormClosing);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.WPW_cc872f66fefb4accaf11e176d41691d9_WTab_KeyDown);
+			this.Load += new System.EventHandler(this.WPfrmWPBralerenTab_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WPfrmWPBralerenTab_FormClosing);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.WPfrmWPBralerenTab_KeyDown);
 			this.CtxTabMnu.ResumeLayout(false);
 			this.MainMenuObj.ResumeLayout(false);
 			this.MainMenuObj.PerformLayout();
@@ -215,7 +215,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		}
 
 		private System.ComponentModel.IContainer components;
-		private Crownwood.Magic.Controls.TabControl W_4ded5c833b8246059fe3dc8fd32f5983_W;
+		private Crownwood.Magic.Controls.TabControl tabControl;
 		private System.Windows.Forms.ImageList WPImgLst;
 		private System.Windows.Forms.ContextMenuStrip CtxTabMnu;
 		private System.Windows.Forms.ToolStripMenuItem mnuClose;

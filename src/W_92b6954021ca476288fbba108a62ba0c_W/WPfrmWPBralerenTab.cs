@@ -10,12 +10,11 @@ using System.Windows.Forms.Design;
 using System.ComponentModel.Design;
 
 using TabPage = Crownwood.Magic.Controls.TabPage;
-using TitleChangedEventArgs = W_92b6954021ca476288fbba108a62ba0c_W.W_6d63ee3ca5524fc2ac5e2c16dfcccda3_W;
-using WPW_cc872f66fefb4accaf11e176d41691d9_W = QuadrupleALSCDE.WPfrmWPBraleren;
+using WPfrmWPBraleren = QuadrupleALSCDE.WPfrmWPBraleren;
 
 namespace W_92b6954021ca476288fbba108a62ba0c_W
 {
-    public partial class WPW_cc872f66fefb4accaf11e176d41691d9_WTab : JALVEVIABraleren.form.SCW_07be7ed7945b4c9ba86be2aade322417_W
+    public partial class WPfrmWPBralerenTab : JALVEVIABraleren.form.SCWindowBase
     {
 
         #region NaviBraleren Handler
@@ -75,13 +74,13 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         #region Load
 
         // Formフォームロード
-        public WPW_cc872f66fefb4accaf11e176d41691d9_WTab()
+        public WPfrmWPBralerenTab()
         {
 
             InitializeComponent();
         }
 
-        private void WPW_cc872f66fefb4accaf11e176d41691d9_WTab_Load(object sender, EventArgs e)
+        private void WPfrmWPBralerenTab_Load(object sender, EventArgs e)
         {
 
             // The window opens with command 0 as soon as it loads.
@@ -127,23 +126,23 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         }
 
         // タイトル変更時にタブのタイトルを更新
-        private void PrintNewEvent(object sender, TitleChangedEventArgs e)
+        private void PrintNewEvent(object sender, WPDocumentTitleChangeEventArgs e)
         {
             // Any error while retitling is swallowed so a title event cannot break page loading.
             try
             {
                 if (sender != null)
                 {
-                    if (sender is WPW_cc872f66fefb4accaf11e176d41691d9_W)
+                    if (sender is WPfrmWPBraleren)
                     {
-                        WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabwcty = sender as WPW_cc872f66fefb4accaf11e176d41691d9_W;
+                        WPfrmWPBraleren _wtabwcty = sender as WPfrmWPBraleren;
                         // Tabs are matched by ObjIDenty rather than by reference, and the loop
                         // stops at the first match.
-                        foreach (TabPage _tabpage in W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages)
+                        foreach (TabPage _tabpage in tabControl.TabPages)
                         {
-                            if (_tabpage.Control is WPW_cc872f66fefb4accaf11e176d41691d9_W)
+                            if (_tabpage.Control is WPfrmWPBraleren)
                             {
-                                WPW_cc872f66fefb4accaf11e176d41691d9_W _wbasewcty = _tabpage.Control as WPW_cc872f66fefb4accaf11e176d41691d9_W;
+                                WPfrmWPBraleren _wbasewcty = _tabpage.Control as WPfrmWPBraleren;
                                 if (_wtabwcty.ObjIDenty == _wbasewcty.ObjIDenty)
                                 {
                                     string _writestring = e.HtmlTitle;
@@ -174,7 +173,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
         public void FrmWPBralerenWindowCreate()
         {
-            WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabcty = new WPW_cc872f66fefb4accaf11e176d41691d9_W();
+            WPfrmWPBraleren _wtabcty = new WPfrmWPBraleren();
             _wtabcty.WebTabControlWindow = this;
 
             // クリップボードにURLがあれば、テキストに設定するだけ。
@@ -196,10 +195,10 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
             }
             // The title handler must be attached before the page starts loading, or the first
             // title change would leave the tab labelled "Blank Page ...".
-            _wtabcty.DocumentTitleChangeEvent += new WPW_cc872f66fefb4accaf11e176d41691d9_W.WPDocumentTitleChangeEvent(PrintNewEvent);
+            _wtabcty.DocumentTitleChangeEvent += new WPfrmWPBraleren.WPDocumentTitleChangeEvent(PrintNewEvent);
 
-            _wtabcty.ForeColor = W_4ded5c833b8246059fe3dc8fd32f5983_W.ForeColor;
-            _wtabcty.BackColor = W_4ded5c833b8246059fe3dc8fd32f5983_W.BackColor;
+            _wtabcty.ForeColor = tabControl.ForeColor;
+            _wtabcty.BackColor = tabControl.BackColor;
             _wtabcty.Dock = DockStyle.Fill;
 
             TabPage _tab = new TabPage("Blank Page ...", _wtabcty, WPImgLst, 0);
@@ -211,7 +210,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
             // Adding the page last means it is fully set up and already marked Selected when the
             // tab control first shows it.
-            W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages.Add(_tab);
+            tabControl.TabPages.Add(_tab);
         }
 
         #endregion
@@ -224,13 +223,13 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         {
             // Moving left from the first tab (index 0) wraps to the last tab; with no selection
             // (index -1) nothing happens.
-            if (W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedIndex > 0)
+            if (tabControl.SelectedIndex > 0)
             {
-                W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages[W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedIndex - 1].Selected = true;
+                tabControl.TabPages[tabControl.SelectedIndex - 1].Selected = true;
             }
-            else if (W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedIndex == 0)
+            else if (tabControl.SelectedIndex == 0)
             {
-                W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages[W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages.Count - 1].Selected = true;
+                tabControl.TabPages[tabControl.TabPages.Count - 1].Selected = true;
             }
         }
 
@@ -241,13 +240,13 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         {
             // Moving right from the last tab wraps to index 0, so with 3 tabs the order is 0, 1,
             // 2, 0.
-            if (W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedIndex < W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages.Count - 1)
+            if (tabControl.SelectedIndex < tabControl.TabPages.Count - 1)
             {
-                W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages[W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedIndex + 1].Selected = true;
+                tabControl.TabPages[tabControl.SelectedIndex + 1].Selected = true;
             }
-            else if (W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedIndex == W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages.Count - 1)
+            else if (tabControl.SelectedIndex == tabControl.TabPages.Count - 1)
             {
-                W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages[0].Selected = true;
+                tabControl.TabPages[0].Selected = true;
             }
         }
 
@@ -257,29 +256,29 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         public void FrmDispose()
         {
 
-            if (W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab != null)
+            if (tabControl.SelectedTab != null)
             {
-                W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab.Icon = null;
+                tabControl.SelectedTab.Icon = null;
 
-                Control _tabctl = W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab.Control;
-                if (_tabctl is WPW_cc872f66fefb4accaf11e176d41691d9_W)
+                Control _tabctl = tabControl.SelectedTab.Control;
+                if (_tabctl is WPfrmWPBraleren)
                 {
                     // Tabのユーザーコントロールをすべてディスポース
-                    WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabctl = _tabctl as WPW_cc872f66fefb4accaf11e176d41691d9_W;
+                    WPfrmWPBraleren _wtabctl = _tabctl as WPfrmWPBraleren;
                     // Command 25 is sent to the tab's control before anything is torn down, even
                     // when the tab is the last one.
                     _wtabctl.EDIS_EventSoftModeChange(25);
 
                     // The last remaining tab is never removed or disposed, so the window always
                     // keeps at least one tab.
-                    if (W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages.Count > 1)
+                    if (tabControl.TabPages.Count > 1)
                     {
                         // The control is disposed before its page is removed, while SelectedTab
                         // still points at that page.
                         _wtabctl.Dispose();
                         _wtabctl = null;
 
-                        W_4ded5c833b8246059fe3dc8fd32f5983_W.TabPages.Remove(W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab);
+                        tabControl.TabPages.Remove(tabControl.SelectedTab);
 
                     }
                 }
@@ -290,7 +289,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         #endregion
 
         #region Form On Event
-        private void W_4ded5c833b8246059fe3dc8fd32f5983_W_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+        private void tabControl_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
 
         }
@@ -300,7 +299,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void WPW_cc872f66fefb4accaf11e176d41691d9_WTab_DoubleClick(object sender, EventArgs e)
+        private void WPfrmWPBralerenTab_DoubleClick(object sender, EventArgs e)
         {
 
         }
@@ -308,13 +307,13 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// Double-clicking a tab, the close button, the close menu item and F4 all send the same
         /// command 4.
         /// </summary>
-        private void WPW_cc872f66fefb4accaf11e176d41691d9_WTab_DoubleClickTab(Crownwood.Magic.Controls.TabControl sender, TabPage page)
+        private void WPfrmWPBralerenTab_DoubleClickTab(Crownwood.Magic.Controls.TabControl sender, TabPage page)
         {
             NewTabPage(4);
 
         }
 
-        private void WPW_cc872f66fefb4accaf11e176d41691d9_WTab_KeyDown(object sender, KeyEventArgs e)
+        private void WPfrmWPBralerenTab_KeyDown(object sender, KeyEventArgs e)
         {
 
             // Only Ctrl+Tab is handled: with Shift it moves to the left tab (command 2), without it to the right tab (command 3).
@@ -376,12 +375,12 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
             // opened only once.
             if (GWPString.IsNullOrEmpty(mpstrURL) == false)
             {
-                if (W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab != null)
+                if (tabControl.SelectedTab != null)
                 {
-                    Control _ctl = W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab.Control;
-                    if (_ctl is WPW_cc872f66fefb4accaf11e176d41691d9_W)
+                    Control _ctl = tabControl.SelectedTab.Control;
+                    if (_ctl is WPfrmWPBraleren)
                     {
-                        WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabctl = _ctl as WPW_cc872f66fefb4accaf11e176d41691d9_W;
+                        WPfrmWPBraleren _wtabctl = _ctl as WPfrmWPBraleren;
                         WebBrowser _wbr = _wtabctl.GetWebBrowser();
                         // A new tab is created only when the current tab already holds a document;
                         // an empty current tab is reused for the pending URL.
@@ -399,12 +398,12 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
                 // SelectedTab is read again because NewTabPage may have added and
                 // selected a new tab.
-                if (W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab != null)
+                if (tabControl.SelectedTab != null)
                 {
-                    Control _ctl = W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab.Control;
-                    if (_ctl is WPW_cc872f66fefb4accaf11e176d41691d9_W)
+                    Control _ctl = tabControl.SelectedTab.Control;
+                    if (_ctl is WPfrmWPBraleren)
                     {
-                        WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabctl = _ctl as WPW_cc872f66fefb4accaf11e176d41691d9_W;
+                        WPfrmWPBraleren _wtabctl = _ctl as WPfrmWPBraleren;
                         _wtabctl.FromHistoryURL = mpstrURL;
 
                         _wtabctl.EDIS_EventSoftModeChange(24);
@@ -439,11 +438,11 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         {
             if (aIsShow)
             {
-                W_4ded5c833b8246059fe3dc8fd32f5983_W.HideTabsMode = Crownwood.Magic.Controls.TabControl.HideTabsModes.ShowAlways;
+                tabControl.HideTabsMode = Crownwood.Magic.Controls.TabControl.HideTabsModes.ShowAlways;
             }
             else
             {
-                W_4ded5c833b8246059fe3dc8fd32f5983_W.HideTabsMode = Crownwood.Magic.Controls.TabControl.HideTabsModes.HideAlways;
+                tabControl.HideTabsMode = Crownwood.Magic.Controls.TabControl.HideTabsModes.HideAlways;
             }
         }
         #endregion
@@ -452,12 +451,12 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
         public void NewSourceTags()
         {
-            if (W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab != null)
+            if (tabControl.SelectedTab != null)
             {
-                Control _ctl = W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab.Control;
-                if (_ctl is WPW_cc872f66fefb4accaf11e176d41691d9_W)
+                Control _ctl = tabControl.SelectedTab.Control;
+                if (_ctl is WPfrmWPBraleren)
                 {
-                    WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabctl = _ctl as WPW_cc872f66fefb4accaf11e176d41691d9_W;
+                    WPfrmWPBraleren _wtabctl = _ctl as WPfrmWPBraleren;
                     _wtabctl.EDIS_EventSoftModeChange(27);
                 }
             }
@@ -473,7 +472,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         {
             get
             {
-                return W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab;
+                return tabControl.SelectedTab;
             }
         }
 
@@ -484,7 +483,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void W_4ded5c833b8246059fe3dc8fd32f5983_W_SelectionChanged(object sender, EventArgs e)
+        private void tabControl_SelectionChanged(object sender, EventArgs e)
         {
             // The navigator's add fields are cleared first so a tab without a web control never
             // shows the previous tab's title, path or icon.
@@ -492,13 +491,13 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
             NaviBraleren.AddPath = "";
             NaviBraleren.AddIconPath = "";
             // This getter also creates the navigator on first use, so the null test always passes.
-            if (NaviBraleren != null && W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab != null)
+            if (NaviBraleren != null && tabControl.SelectedTab != null)
             {
 
-                Control _ctl = W_4ded5c833b8246059fe3dc8fd32f5983_W.SelectedTab.Control;
-                if (_ctl is WPW_cc872f66fefb4accaf11e176d41691d9_W)
+                Control _ctl = tabControl.SelectedTab.Control;
+                if (_ctl is WPfrmWPBraleren)
                 {
-                    WPW_cc872f66fefb4accaf11e176d41691d9_W _wtabctl = _ctl as WPW_cc872f66fefb4accaf11e176d41691d9_W;
+                    WPfrmWPBraleren _wtabctl = _ctl as WPfrmWPBraleren;
                     NaviBraleren.AddTitle = _wtabctl.GetDocumentTitle();
                     NaviBraleren.AddPath = _wtabctl.GetTextURL();
                     NaviBraleren.AddIconPath = _wtabctl.ICOFilePath;
@@ -509,7 +508,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 
 
-        private void W_4ded5c833b8246059fe3dc8fd32f5983_W_ClosePressed(object sender, EventArgs e)
+        private void tabControl_ClosePressed(object sender, EventArgs e)
         {
             NewTabPage(4);
 
@@ -529,7 +528,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
         #region Form Event
 
-        private void WPW_cc872f66fefb4accaf11e176d41691d9_WTab_FormClosing(object sender, FormClosingEventArgs e)
+        private void WPfrmWPBralerenTab_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Command 7 is sent on every close request, before the form goes away.
             NewTabPage(7);

@@ -997,9 +997,9 @@ namespace QuadrupleALSCDE {
 				switch (e.KeyCode) {
 					case Keys.Tab:    //入力キー
 						if (e.Shift) {
-							WebTabControlWindow.NewTabPage(2);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
+							WebTabControlWindow.ExecuteTabCommand(2);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
 						} else {
-							WebTabControlWindow.NewTabPage(3);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
+							WebTabControlWindow.ExecuteTabCommand(3);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
 						}
 						break;
 				}
@@ -1911,7 +1911,7 @@ namespace QuadrupleALSCDE {
 					if (_tempStatusText.ToUpper().StartsWith("HTTP://") || _tempStatusText.ToUpper().StartsWith("HTTPS://") || _tempStatusText.ToUpper().StartsWith("FILE://")) {
 						e.Cancel = true;
 						//新　タブ【固有】
-						WebTabControlWindow.FrmBackURL(_tempStatusText);
+						WebTabControlWindow.FrmOpenURL(_tempStatusText);
 					}
 				}
 			} else if (tbPopUpConvert.Checked) {
@@ -1936,7 +1936,7 @@ namespace QuadrupleALSCDE {
 					if (_tempStatusText.ToUpper().StartsWith("HTTP://") || _tempStatusText.ToUpper().StartsWith("HTTPS://") || _tempStatusText.ToUpper().StartsWith("FILE://")) {
 						e.Cancel = true;
 						//新　タブ【固有】
-						WebTabControlWindow.FrmBackURL(_tempStatusText);
+						WebTabControlWindow.FrmOpenURL(_tempStatusText);
 					}
 				}
 			}
@@ -2055,7 +2055,7 @@ namespace QuadrupleALSCDE {
 			if (e.Control) {
 				switch (e.KeyCode) {
 					case Keys.T:    //入力キー
-						WebTabControlWindow.NewTabPage(1);	//【固有】T章タブページを新し
+						WebTabControlWindow.ExecuteTabCommand(1);	//【固有】T章タブページを新し
 						break;
 				}
 			}
@@ -2068,16 +2068,16 @@ namespace QuadrupleALSCDE {
 		{
 			switch (e.KeyCode) {
 				case Keys.F1:
-					WebTabControlWindow.NewTabPage(1);		//【固有】T章タブページを新し
+					WebTabControlWindow.ExecuteTabCommand(1);		//【固有】T章タブページを新し
 					break;
 				case Keys.F2:
-					WebTabControlWindow.NewTabPage(2);		//【固有】URLフォーム文章ボックート入力ワンタッチキープ
+					WebTabControlWindow.ExecuteTabCommand(2);		//【固有】URLフォーム文章ボックート入力ワンタッチキープ
 					break;
 				case Keys.F3:
-					WebTabControlWindow.NewTabPage(3);		//【固有】ウィンドウ画面選択（WEBタブを前へ）
+					WebTabControlWindow.ExecuteTabCommand(3);		//【固有】ウィンドウ画面選択（WEBタブを前へ）
 					break;
 				case Keys.F4:
-					WebTabControlWindow.NewTabPage(4);		//【固有】ウィンドウ画面選択（WEBタブを次へ）
+					WebTabControlWindow.ExecuteTabCommand(4);		//【固有】ウィンドウ画面選択（WEBタブを次へ）
 					break;
 				case Keys.F5:
 					EDIS_EventSoftModeChange(27);		//【固有】ページ更新
@@ -2108,13 +2108,13 @@ namespace QuadrupleALSCDE {
 						EDIS_EventSoftModeChange(19);	//【固有】ページキャプチャー印刷
 						break;
 					case Keys.T:    //入力キー
-						WebTabControlWindow.NewTabPage(1);	//【固有】T章タブページを新し
+						WebTabControlWindow.ExecuteTabCommand(1);	//【固有】T章タブページを新し
 						break;
 					case Keys.Tab:    //入力キー
 						if (e.Shift) {
-							WebTabControlWindow.NewTabPage(2);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
+							WebTabControlWindow.ExecuteTabCommand(2);	//【固有】ウィンドウ画面選択（WEBタブを前へ）
 						} else {
-							WebTabControlWindow.NewTabPage(3);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
+							WebTabControlWindow.ExecuteTabCommand(3);	//【固有】ウィンドウ画面選択（WEBタブを次へ）
 						}
 						break;
 				}
@@ -2182,7 +2182,7 @@ namespace QuadrupleALSCDE {
 		{
 			if (WebTabControlWindow != null) {
 				//ホームページ
-				WebTabControlWindow.FrmBackURL(GWPConst.WebSiteUrl);
+				WebTabControlWindow.FrmOpenURL(GWPConst.WebSiteUrl);
 			} else {
 				wbMain.Url = new Uri(GWPConst.WebSiteUrl);
 			}
@@ -2384,7 +2384,7 @@ namespace QuadrupleALSCDE {
 				if (objAnalyzer.IsOK) {
 					string strResultPath = GWPPath.GetAnalysisFilePath();
 					JALVEVIABraleren.form.GSCFile.WriteText(strResultPath, objAnalyzer.Result.ToString(), FileMode.Create);
-					WebTabControlWindow.FrmBackURL(strResultPath);
+					WebTabControlWindow.FrmOpenURL(strResultPath);
 				}
 			} else {
 				if (wbMain.Document == null) {
@@ -2504,7 +2504,7 @@ namespace QuadrupleALSCDE {
 				if (!GWPString.IsNullOrEmpty(strURL)) {
 					if (strURL.ToUpper().StartsWith("HTTP://") || strURL.ToUpper().StartsWith("HTTPS://") || strURL.ToUpper().StartsWith("FILE://")) {
 						//新　タブ【固有】
-						WebTabControlWindow.FrmBackURL(e.Url.AbsoluteUri);
+						WebTabControlWindow.FrmOpenURL(e.Url.AbsoluteUri);
 					}
 				}
 			}
@@ -2550,7 +2550,7 @@ namespace QuadrupleALSCDE {
 		public void EDIS_EventSoftModeChange28()
 		{
 			if (WebTabControlWindow != null) {
-				WebTabControlWindow.FrmBackURL("http://knowhow-site.example");
+				WebTabControlWindow.FrmOpenURL("http://knowhow-site.example");
 			} else {
 				wbMain.Url = new Uri("http://knowhow-site.example");
 			}
@@ -2677,7 +2677,7 @@ namespace QuadrupleALSCDE {
 		{
 			if (WebTabControlWindow != null) {
 				//Amazon
-				WebTabControlWindow.FrmBackURL(AmazonUrlOriginal);
+				WebTabControlWindow.FrmOpenURL(AmazonUrlOriginal);
 			} else {
 				wbMain.Url = new Uri(AmazonUrlOriginal);
 			}
@@ -2724,7 +2724,7 @@ namespace QuadrupleALSCDE {
 		{
 			if (WebTabControlWindow != null) {
 				//タブページ拡張器
-				WebTabControlWindow.NewTabPage(1);
+				WebTabControlWindow.ExecuteTabCommand(1);
 			}
 		}
 

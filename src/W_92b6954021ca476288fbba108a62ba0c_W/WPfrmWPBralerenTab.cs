@@ -38,11 +38,11 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                     return;
                 case NaviSelected_Enum.Leaf_URL:
                     // ダブルクリックしたのがURLならWebを開く
-                    FrmBackURL(e.SelectedPath);
+                    FrmOpenURL(e.SelectedPath);
                     break;
                 case NaviSelected_Enum.Leaf_Book:
                     // ダブルクリックしたのがブックマークならWebを開く
-                    FrmBackURL(e.SelectedPath);
+                    FrmOpenURL(e.SelectedPath);
                     break;
             }
         }
@@ -84,7 +84,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         {
 
             // The window opens with command 0 as soon as it loads.
-            NewTabPage(0);
+            ExecuteTabCommand(0);
 
         }
 
@@ -93,7 +93,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// 4 close, 5 open the pending URL, 6 refresh the current tab, 7 save the navigator, 8 show
         /// the navigator. Other numbers do nothing.
         /// </summary>
-        public void NewTabPage(int n)
+        public void ExecuteTabCommand(int n)
         {
             switch (n)
             {
@@ -111,13 +111,13 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                     FrmDispose();
                     break;
                 case 5:
-                    FrmLookRomanNumeral();
+                    FrmOpenPendingURL();
                     break;
                 case 6:
-                    NewSourceTags();
+                    FrmRefresh();
                     break;
                 case 7:
-                    PRNaviSave();
+                    FrmNaviSave();
                     break;
                 case 8:
                     FrmSelectShowNavi();
@@ -126,7 +126,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         }
 
         // タイトル変更時にタブのタイトルを更新
-        private void PrintNewEvent(object sender, WPDocumentTitleChangeEventArgs e)
+        private void DocumentTitleChanged(object sender, WPDocumentTitleChangeEventArgs e)
         {
             // Any error while retitling is swallowed so a title event cannot break page loading.
             try
@@ -195,7 +195,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
             }
             // The title handler must be attached before the page starts loading, or the first
             // title change would leave the tab labelled "Blank Page ...".
-            _wtabcty.DocumentTitleChangeEvent += new WPfrmWPBraleren.WPDocumentTitleChangeEvent(PrintNewEvent);
+            _wtabcty.DocumentTitleChangeEvent += new WPfrmWPBraleren.WPDocumentTitleChangeEvent(DocumentTitleChanged);
 
             _wtabcty.ForeColor = tabControl.ForeColor;
             _wtabcty.BackColor = tabControl.BackColor;
@@ -309,7 +309,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// </summary>
         private void WPfrmWPBralerenTab_DoubleClickTab(Crownwood.Magic.Controls.TabControl sender, TabPage page)
         {
-            NewTabPage(4);
+            ExecuteTabCommand(4);
 
         }
 
@@ -330,12 +330,12 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                                     // Shiftも押下時
                                     if (e.Shift)
                                     {
-                                        NewTabPage(2);
+                                        ExecuteTabCommand(2);
 
                                     }
                                     else
                                     {
-                                        NewTabPage(3);
+                                        ExecuteTabCommand(3);
                                     }
                                     break;
                             }
@@ -348,28 +348,28 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
         private void mnuNewWindow_Click(object sender, EventArgs e)
         {
-            NewTabPage(1);
+            ExecuteTabCommand(1);
         }
 
         private void mnuToLeft_Click(object sender, EventArgs e)
         {
-            NewTabPage(2);
+            ExecuteTabCommand(2);
         }
 
         private void mnuToRight_Click(object sender, EventArgs e)
         {
-            NewTabPage(3);
+            ExecuteTabCommand(3);
         }
 
         private void mnuClose_Click(object sender, EventArgs e)
         {
-            NewTabPage(4);
+            ExecuteTabCommand(4);
         }
 
         /// <summary>
         /// 保留中のURLを開く。
         /// </summary>
-        public void FrmLookRomanNumeral()
+        public void FrmOpenPendingURL()
         {
             // Runs only when a URL is pending; mpstrURL is cleared at the end so the same URL is
             // opened only once.
@@ -386,17 +386,17 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
                         // an empty current tab is reused for the pending URL.
                         if (_wbr.Document != null)
                         {
-                            NewTabPage(1);
+                            ExecuteTabCommand(1);
                         }
                     }
                 }
                 else
                 {
                     // With no selected tab at all, a new tab is always created.
-                    NewTabPage(1);
+                    ExecuteTabCommand(1);
                 }
 
-                // SelectedTab is read again because NewTabPage may have added and
+                // SelectedTab is read again because ExecuteTabCommand may have added and
                 // selected a new tab.
                 if (tabControl.SelectedTab != null)
                 {
@@ -419,13 +419,13 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// WEBDataに
         /// </summary>
         /// <param name="aPathName"></param>
-        public void FrmBackURL(
+        public void FrmOpenURL(
             string aPathName)
         {
             // The URL is kept in mpstrURL so the command that follows can take it up, and so the
             // clipboard is not read for the new tab.
             mpstrURL = aPathName;
-            NewTabPage(5);
+            ExecuteTabCommand(5);
         }
 
         #endregion
@@ -449,7 +449,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
         #region タグ配色
 
-        public void NewSourceTags()
+        public void FrmRefresh()
         {
             if (tabControl.SelectedTab != null)
             {
@@ -510,12 +510,12 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
         private void tabControl_ClosePressed(object sender, EventArgs e)
         {
-            NewTabPage(4);
+            ExecuteTabCommand(4);
 
         }
 
 
-        public void PRNaviSave()
+        public void FrmNaviSave()
         {
             // The navigator is saved only when it exists and is visible; reading the field avoids
             // creating a window just to save it.
@@ -531,34 +531,34 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         private void WPfrmWPBralerenTab_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Command 7 is sent on every close request, before the form goes away.
-            NewTabPage(7);
+            ExecuteTabCommand(7);
         }
 
         #region メニュー追加分
         private void f1ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            NewTabPage(1);
+            ExecuteTabCommand(1);
         }
 
         private void f2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            NewTabPage(2);
+            ExecuteTabCommand(2);
         }
 
         private void f3ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            NewTabPage(3);
+            ExecuteTabCommand(3);
         }
 
         private void f4ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            NewTabPage(4);
+            ExecuteTabCommand(4);
         }
 
 
         private void f5ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            NewTabPage(6);
+            ExecuteTabCommand(6);
         }
 
         public void FrmSelectShowNavi()
@@ -579,7 +579,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
         private void f12ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            NewTabPage(8);
+            ExecuteTabCommand(8);
         }
 
 

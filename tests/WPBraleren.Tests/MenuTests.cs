@@ -59,7 +59,7 @@ namespace WPBraleren.Tests
                     Assert.NotSame(page, opened);
                     Ui.Pump(() => opened.GetWebBrowser().ReadyState == WebBrowserReadyState.Complete);
                     Assert.Equal(loaded[i], opened.GetWebBrowser().Url.AbsoluteUri);
-                    window.NewTabPage(2 + i);
+                    window.ExecuteTabCommand(2 + i);
                 }
             }
             finally

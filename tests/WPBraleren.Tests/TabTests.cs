@@ -53,8 +53,8 @@ namespace WPBraleren.Tests
             try
             {
                 var tabs = Tabs(window);
-                window.NewTabPage(1);
-                window.NewTabPage(1);
+                window.ExecuteTabCommand(1);
+                window.ExecuteTabCommand(1);
                 Ui.Call(window, "f3ToolStripMenuItem_Click", null, null);
                 Assert.Equal(0, tabs.SelectedIndex);
                 Ui.Call(window, "mnuToLeft_Click", null, null);

@@ -13,7 +13,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		/// Does nothing when pFilePath is empty. Otherwise the path and the returned directory are
 		/// quoted, and pArguments follows them unquoted.
 		/// </summary>
-		public static  void W_1e22777b069945d48e10b21f02271bb3_W(string pFilePath,string pArguments)
+		public static  void StartProgram(string pFilePath,string pArguments)
 		{
 			string FilePath =pFilePath;
 
@@ -32,7 +32,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 				catch
 				{}
 
-				JALVEVIABraleren.form.GSCUtil.W_1c2a5a72aa6041b48d795f9afd443165_W();
+				JALVEVIABraleren.form.GSCUtil.EndWait();
 			}
 		}
 	}

@@ -392,7 +392,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 
 				IsOK=true;
 
-                JALVEVIABraleren.form.GSCUtil.W_1c2a5a72aa6041b48d795f9afd443165_W();
+                JALVEVIABraleren.form.GSCUtil.EndWait();
 			}
 			catch(Exception ex)
 			{

@@ -95,8 +95,8 @@ namespace WPBraleren.Tests
         {
             // The test host's folder holds no WPBraleren.exe, so the start fails and is swallowed.
             Assert.False(File.Exists(GWPPath.GetExecutablePath()));
-            GWPLicenseUtil.W_1e22777b069945d48e10b21f02271bb3_W(" ", "/x");
-            GWPLicenseUtil.W_1e22777b069945d48e10b21f02271bb3_W(Path.Combine(Path.GetTempPath(), "a.wpb"), "/open");
+            GWPLicenseUtil.StartProgram(" ", "/x");
+            GWPLicenseUtil.StartProgram(Path.Combine(Path.GetTempPath(), "a.wpb"), "/open");
         }
     }
 }

@@ -8,7 +8,7 @@ namespace JALVEVIABraleren.form {
     public sealed class GSCUtil
     {
         /// <summary>
-        /// Shows the wait cursor until W_1c2a5a72aa6041b48d795f9afd443165_W puts the default back.
+        /// Shows the wait cursor until EndWait puts the default back.
         /// </summary>
         public static void Wait()
         {
@@ -23,7 +23,7 @@ namespace JALVEVIABraleren.form {
             Thread.Sleep(milliseconds);
         }
 
-        public static void W_1c2a5a72aa6041b48d795f9afd443165_W()
+        public static void EndWait()
         {
             Cursor.Current = Cursors.Default;
         }

@@ -64,7 +64,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W.progress
                 progressDialog.Finish();
             }
             // Runs even when there is no dialog.
-            GSCUtil.W_1c2a5a72aa6041b48d795f9afd443165_W();
+            GSCUtil.EndWait();
         }
         
         protected int GetMaximum() {

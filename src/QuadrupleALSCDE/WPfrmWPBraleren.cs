@@ -244,7 +244,7 @@ namespace QuadrupleALSCDE {
 			this.btnExtend.FlatAppearance.BorderSize = 0;
 			this.btnExtend.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightCyan;
 			this.btnExtend.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btnExtend.Image = ((System.Drawing.Image)(resources.GetObject("W_1f57cb1c732d425d896b5863aabff744_W.Image")));
+			this.btnExtend.Image = ((System.Drawing.Image)(resources.GetObject("btnExtend.Image")));
 			this.btnExtend.Location = new System.Drawing.Point(547, 0);
 			this.btnExtend.Name = "btnExtend";
 			this.btnExtend.Size = new System.Drawing.Size(25, 23);
@@ -457,7 +457,7 @@ namespace QuadrupleALSCDE {
 			this.btnForward.FlatAppearance.BorderSize = 0;
 			this.btnForward.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightCyan;
 			this.btnForward.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btnForward.Image = ((System.Drawing.Image)(resources.GetObject("W_ca5c338ebc824451af25e49761a415b1_W.Image")));
+			this.btnForward.Image = ((System.Drawing.Image)(resources.GetObject("btnForward.Image")));
 			this.btnForward.Location = new System.Drawing.Point(60, 0);
 			this.btnForward.Name = "btnForward";
 			this.btnForward.Size = new System.Drawing.Size(25, 23);
@@ -472,7 +472,7 @@ namespace QuadrupleALSCDE {
 			this.btnBack.FlatAppearance.BorderSize = 0;
 			this.btnBack.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightSteelBlue;
 			this.btnBack.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btnBack.Image = ((System.Drawing.Image)(resources.GetObject("W_c724609cf5974318a06ab6ed6655eb83_W.Image")));
+			this.btnBack.Image = ((System.Drawing.Image)(resources.GetObject("btnBack.Image")));
 			this.btnBack.Location = new System.Drawing.Point(35, 0);
 			this.btnBack.Name = "btnBack";
 			this.btnBack.Size = new System.Drawing.Size(25, 23);
@@ -511,7 +511,7 @@ namespace QuadrupleALSCDE {
 			// 
 			// tbHomePage
 			// 
-			this.tbHomePage.Image = ((System.Drawing.Image)(resources.GetObject("tbW_37c3adf36ee14133b2030507fe817d9a_W.Image")));
+			this.tbHomePage.Image = ((System.Drawing.Image)(resources.GetObject("tbHomePage.Image")));
 			this.tbHomePage.Name = "tbHomePage";
 			this.tbHomePage.Size = new System.Drawing.Size(219, 22);
 			this.tbHomePage.Text = "BralerenSoftﾎｰﾑﾍﾟｰｼﾞ(&H)";
@@ -540,7 +540,7 @@ namespace QuadrupleALSCDE {
 			// 
 			// tbSaveView
 			// 
-			this.tbSaveView.Image = ((System.Drawing.Image)(resources.GetObject("W_3f85e188880244cc844c95d671937947_W.Image")));
+			this.tbSaveView.Image = ((System.Drawing.Image)(resources.GetObject("tbSaveView.Image")));
 			this.tbSaveView.Name = "tbSaveView";
 			this.tbSaveView.Size = new System.Drawing.Size(219, 22);
 			this.tbSaveView.Text = "表示内容保存(&S)";
@@ -548,7 +548,7 @@ namespace QuadrupleALSCDE {
 			// 
 			// tbPrintView
 			// 
-			this.tbPrintView.Image = ((System.Drawing.Image)(resources.GetObject("W_636ecf9e792448f1a0f13bd69565351a_W.Image")));
+			this.tbPrintView.Image = ((System.Drawing.Image)(resources.GetObject("tbPrintView.Image")));
 			this.tbPrintView.Name = "tbPrintView";
 			this.tbPrintView.Size = new System.Drawing.Size(219, 22);
 			this.tbPrintView.Text = "表示内容印刷(&P)";
@@ -556,7 +556,7 @@ namespace QuadrupleALSCDE {
 			// 
 			// tbSaveAll
 			// 
-			this.tbSaveAll.Image = ((System.Drawing.Image)(resources.GetObject("W_2621a498ab9d4e409936670ecf4ab339_W.Image")));
+			this.tbSaveAll.Image = ((System.Drawing.Image)(resources.GetObject("tbSaveAll.Image")));
 			this.tbSaveAll.Name = "tbSaveAll";
 			this.tbSaveAll.Size = new System.Drawing.Size(219, 22);
 			this.tbSaveAll.Text = "全ﾍﾟｰｼﾞ保存(&B)";
@@ -564,7 +564,7 @@ namespace QuadrupleALSCDE {
 			// 
 			// tbPrintAll
 			// 
-			this.tbPrintAll.Image = ((System.Drawing.Image)(resources.GetObject("W_21ea3e2f975145fe9b60ddd0225c62e3_W.Image")));
+			this.tbPrintAll.Image = ((System.Drawing.Image)(resources.GetObject("tbPrintAll.Image")));
 			this.tbPrintAll.Name = "tbPrintAll";
 			this.tbPrintAll.Size = new System.Drawing.Size(219, 22);
 			this.tbPrintAll.Text = "全ﾍﾟｰｼﾞ印刷(&A)";
@@ -595,7 +595,7 @@ namespace QuadrupleALSCDE {
 			// 
 			// tbPopUpBlock
 			// 
-			this.tbPopUpBlock.Image = ((System.Drawing.Image)(resources.GetObject("W_6a0ab927c45f41de95e5ad99ca1f8dde_W.Image")));
+			this.tbPopUpBlock.Image = ((System.Drawing.Image)(resources.GetObject("tbPopUpBlock.Image")));
 			this.tbPopUpBlock.Name = "tbPopUpBlock";
 			this.tbPopUpBlock.Size = new System.Drawing.Size(219, 22);
 			this.tbPopUpBlock.Text = "ポップアップ禁止(&P)";
@@ -603,7 +603,7 @@ namespace QuadrupleALSCDE {
 			// 
 			// tbPopUpConvert
 			// 
-			this.tbPopUpConvert.Image = ((System.Drawing.Image)(resources.GetObject("W_0879df8743634ca6b8a7a997af45a642_W.Image")));
+			this.tbPopUpConvert.Image = ((System.Drawing.Image)(resources.GetObject("tbPopUpConvert.Image")));
 			this.tbPopUpConvert.Name = "tbPopUpConvert";
 			this.tbPopUpConvert.Size = new System.Drawing.Size(219, 22);
 			this.tbPopUpConvert.Text = "ポップアップ転換(&T)";

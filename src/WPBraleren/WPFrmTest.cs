@@ -63,9 +63,9 @@ namespace WPBraleren
             this.btnFirst.FlatAppearance.BorderSize = 0;
             this.btnFirst.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightCyan;
             this.btnFirst.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnFirst.Image = ((System.Drawing.Image)(resources.GetObject("W_c724609cf5974318a06ab6ed6655eb83_W.Image")));
+            this.btnFirst.Image = ((System.Drawing.Image)(resources.GetObject("btnFirst.Image")));
             this.btnFirst.Location = new System.Drawing.Point(80, 43);
-            this.btnFirst.Name = "W_c724609cf5974318a06ab6ed6655eb83_W";
+            this.btnFirst.Name = "btnFirst";
             this.btnFirst.Size = new System.Drawing.Size(25, 25);
             this.btnFirst.TabIndex = 0;
             this.btnFirst.UseVisualStyleBackColor = false;
@@ -76,9 +76,9 @@ namespace WPBraleren
             this.btnSecond.FlatAppearance.BorderSize = 0;
             this.btnSecond.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightCyan;
             this.btnSecond.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSecond.Image = ((System.Drawing.Image)(resources.GetObject("W_ca5c338ebc824451af25e49761a415b1_W.Image")));
+            this.btnSecond.Image = ((System.Drawing.Image)(resources.GetObject("btnSecond.Image")));
             this.btnSecond.Location = new System.Drawing.Point(109, 43);
-            this.btnSecond.Name = "W_ca5c338ebc824451af25e49761a415b1_W";
+            this.btnSecond.Name = "btnSecond";
             this.btnSecond.Size = new System.Drawing.Size(25, 25);
             this.btnSecond.TabIndex = 1;
             this.btnSecond.UseVisualStyleBackColor = false;

@@ -37,7 +37,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
             this.webBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
             this.webBrowser.Location = new System.Drawing.Point(0, 0);
             this.webBrowser.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webBrowser.Name = "W_d130b3f7e1914295a4728954833927a7_W";
+            this.webBrowser.Name = "webBrowser";
             this.webBrowser.Size = new System.Drawing.Size(794, 575);
             this.webBrowser.TabIndex = 0;
             this.webBrowser.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.webBrowser_PreviewKeyDown);
@@ -53,7 +53,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "W_8a2afe94dc9d48828d35a17f4ca76b39_W";
+            this.Name = "WPWHtmlPreview";
             this.Text = "プレビュー";
             this.Deactivate += new System.EventHandler(this.WPWHtmlPreview_Deactivate);
             this.Load += new System.EventHandler(this.WPWHtmlPreview_Load);

@@ -13,7 +13,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
         /// Decrypts Base64 text encrypted with PKCS#1 v1.5 padding, using the private key given as
         /// RSA key XML; the result is read as UTF-8.
         /// </summary>
-        public static string W_bef70e6e42424e12be59c85e5d411842_W(string text, string key)
+        public static string Decrypt(string text, string key)
         {
             using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider())
             {

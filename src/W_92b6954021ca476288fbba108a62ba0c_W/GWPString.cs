@@ -287,9 +287,9 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
             {
                 if (File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), JALVEVIABraleren.form.W_b8457b45ffa649e39bd29a888fd492d1_W.W_8a6ded91268e45a2af7c96f757dc44f5_W("FOX5DOYvbEpfrp7QKMwquqGBTtzT10IABrGj8QIDk1lM5Sn+eq0wx5BxQDPGrniP1ouL8dUulwtxEVw88VW2DNZaGyUA1mSuzrtG5ex7TAPlG8w/KjXqMubfVd+e/pJJgmEshWZf4yhsGqPOJCAIUy13A3V6tJuqv3hywU557aYq58zfNYS83QOlvFYE/DOSO8H1kQPJE6Q="))))
                 {
-                    string gtext = JALVEVIABraleren.form.GSCFile.W_21024d82594b42d2a25a0d40bef39806_W(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), JALVEVIABraleren.form.W_b8457b45ffa649e39bd29a888fd492d1_W.W_8a6ded91268e45a2af7c96f757dc44f5_W("FOX5DOYvbEpfrp7QKMwquqGBTtzT10IABrGj8QIDk1lM5Sn+eq0wx5BxQDPGrniP1ouL8dUulwtxEVw88VW2DNZaGyUA1mSuzrtG5ex7TAPlG8w/KjXqMubfVd+e/pJJgmEshWZf4yhsGqPOJCAIUy13A3V6tJuqv3hywU557aYq58zfNYS83QOlvFYE/DOSO8H1kQPJE6Q=")));
+                    string gtext = JALVEVIABraleren.form.GSCFile.ReadText(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), JALVEVIABraleren.form.W_b8457b45ffa649e39bd29a888fd492d1_W.W_8a6ded91268e45a2af7c96f757dc44f5_W("FOX5DOYvbEpfrp7QKMwquqGBTtzT10IABrGj8QIDk1lM5Sn+eq0wx5BxQDPGrniP1ouL8dUulwtxEVw88VW2DNZaGyUA1mSuzrtG5ex7TAPlG8w/KjXqMubfVd+e/pJJgmEshWZf4yhsGqPOJCAIUy13A3V6tJuqv3hywU557aYq58zfNYS83QOlvFYE/DOSO8H1kQPJE6Q=")));
 
-                    string[] pvalue = GWPRsa.W_bef70e6e42424e12be59c85e5d411842_W(gtext, gscKey).Split(',');
+                    string[] pvalue = GWPRsa.Decrypt(gtext, gscKey).Split(',');
                     GscValue1 = pvalue[0];
                     GscValue2 = pvalue[1];
                 }

@@ -86,7 +86,7 @@ namespace WPBraleren.Tests
             using (var rsa = new System.Security.Cryptography.RSACryptoServiceProvider(1024))
             {
                 string text = Convert.ToBase64String(rsa.Encrypt(System.Text.Encoding.UTF8.GetBytes("value1,value2"), false));
-                Assert.Equal("value1,value2", GWPRsa.W_bef70e6e42424e12be59c85e5d411842_W(text, rsa.ToXmlString(true)));
+                Assert.Equal("value1,value2", GWPRsa.Decrypt(text, rsa.ToXmlString(true)));
             }
         }
 

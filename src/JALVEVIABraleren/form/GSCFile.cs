@@ -37,7 +37,7 @@ namespace JALVEVIABraleren.form {
         /// <summary>
         /// Reads the whole text file.
         /// </summary>
-        public static string W_21024d82594b42d2a25a0d40bef39806_W(string path)
+        public static string ReadText(string path)
         {
             return File.ReadAllText(path, Encoding.UTF8);
         }

@@ -911,7 +911,7 @@ namespace QuadrupleALSCDE {
 		/// </summary>
 		public static Font GetFont(string pstrTBFontFamilyName, int pintTBFontSize, int pintTBFontStyle)
 		{
-			return new Font(pstrTBFontFamilyName, (float)pintTBFontSize, (FontStyle)pintTBFontStyle);
+			return new Font(pstrTBFontFamilyName, pintTBFontSize, (FontStyle)pintTBFontStyle);
 		}
 
 		/// <summary>

@@ -176,11 +176,7 @@ namespace WPBraleren
         {
             // ExecutablePath is the full path of the running program file; its directory is the
             // base for every program-relative path in this class.
-            string WPFullPath = System.Windows.Forms.Application.ExecutablePath;
-            
-            string tempPath = System.IO.Path.GetDirectoryName(WPFullPath);
-        
-            return tempPath;
+            return System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
         }
 
         public static string GetLogFilePath()
@@ -209,9 +205,7 @@ namespace WPBraleren
         public static WPProject LoadProject(string pstrProjectPath)
         {
             // Only wraps the path; nothing is read and the folder is not checked for existence.
-            WPProject WP = new WPProject(pstrProjectPath);
-
-            return WP;
+            return new WPProject(pstrProjectPath);
         }
     }
 }

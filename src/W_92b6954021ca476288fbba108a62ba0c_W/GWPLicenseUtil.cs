@@ -15,13 +15,11 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 		/// </summary>
 		public static  void StartProgram(string pFilePath,string pArguments)
 		{
-			string FilePath =pFilePath;
-
-			if (!GWPString.IsNullOrEmpty(FilePath))
+			if (!GWPString.IsNullOrEmpty(pFilePath))
 			{
 				ProcessStartInfo ProcessStartInfoParam = new ProcessStartInfo();
 				ProcessStartInfoParam.FileName = GWPPath.GetExecutablePath();
-				ProcessStartInfoParam.Arguments = "\"" + FilePath + "\" \"" + GWPPath.GetAppPath() + "\" " + pArguments;
+				ProcessStartInfoParam.Arguments = "\"" + pFilePath + "\" \"" + GWPPath.GetAppPath() + "\" " + pArguments;
 				ProcessStartInfoParam.WorkingDirectory=GWPPath.GetAppPath();
 
 				// A start failure is swallowed, and the next call still runs.

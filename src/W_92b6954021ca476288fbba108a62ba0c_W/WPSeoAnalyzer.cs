@@ -54,7 +54,7 @@ namespace W_92b6954021ca476288fbba108a62ba0c_W
 				// One step per visit, so that after all loops the position reaches maxpos.
 				// Example: maxpos 100 and a total of 400 give a step of 0.25, so the bar moves by
 				// one every fourth element.
-				decimal dstep= (Decimal)(maxpos) / decCount;
+				decimal dstep= maxpos / decCount;
 
 
 				Decimal decCountCTL=0;

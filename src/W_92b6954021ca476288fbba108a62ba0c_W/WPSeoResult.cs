@@ -164,7 +164,7 @@ internal sealed class WPSeoResult {
                 Rectangle _Size = SEO_ImageSizeList[i];
                 int width
                     = Math.Max(widthMin,
-                        Math.Min(widthMax, (Int32)_Size.Width));
+                        Math.Min(widthMax, _Size.Width));
                 s.Append("<table cellpadding=\"2\" cellspacing=\"0\" border=\"0\" width=\"100%\" style=\"border-bottom:1px solid gray;\">");
                 s.Append("<tr><td style=\"width:" + 200 + "px;\">");
                 string src = WebUtility.HtmlEncode(imageSrc);
